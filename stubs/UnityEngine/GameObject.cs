@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         internal List<Component> components = new List<Component>();
         bool active = true;
@@ -199,7 +199,7 @@ namespace UnityEngine
         }
     }
 
-    public class Component : Object
+    public partial class Component : Object
     {
         internal GameObject owner;
         public GameObject gameObject { get { return owner; } internal set { owner = value; } }
@@ -231,7 +231,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
+    public partial class Behaviour : Component
     {
         bool isEnabled = true;
         public bool enabled

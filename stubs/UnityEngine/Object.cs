@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace UnityEngine
 {
-    public class Object
+    public partial class Object
     {
         static int lastId;
         internal static readonly List<Object> destroyQueue = new List<Object>();

@@ -2,6 +2,655 @@ using System;
 using UnityEngine;
 public partial class DelegateFactory
 {
+    public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action fn = delegate()
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.System_Action_Event target = new DelegateFactory.System_Action_Event(func);
+            System.Action result = new System.Action(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.System_Action_Event target = new DelegateFactory.System_Action_Event(func, self);
+            System.Action result = new System.Action(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Action(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
+    }
+
+    private void Push_System_Action(IntPtr L, System.Action o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UnityEngine.Events.UnityAction fn = delegate()
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.UnityEngine_Events_UnityAction_Event target = new DelegateFactory.UnityEngine_Events_UnityAction_Event(func);
+            UnityEngine.Events.UnityAction result = new UnityEngine.Events.UnityAction(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.UnityEngine_Events_UnityAction_Event target = new DelegateFactory.UnityEngine_Events_UnityAction_Event(func, self);
+            UnityEngine.Events.UnityAction result = new UnityEngine.Events.UnityAction(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_UnityEngine_Events_UnityAction(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction), L, pos);
+    }
+
+    private void Push_UnityEngine_Events_UnityAction(IntPtr L, UnityEngine.Events.UnityAction o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public System.Predicate<int> System_Predicate_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Predicate<int> fn = delegate(int param0)
+            {
+                return false;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.System_Predicate_int_Event target = new DelegateFactory.System_Predicate_int_Event(func);
+            System.Predicate<int> result = new System.Predicate<int>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.System_Predicate_int_Event target = new DelegateFactory.System_Predicate_int_Event(func, self);
+            System.Predicate<int> result = new System.Predicate<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Predicate_int(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Predicate<int>), L, pos);
+    }
+
+    private void Push_System_Predicate_int(IntPtr L, System.Predicate<int> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public System.Action<int> System_Action_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<int> fn = delegate(int param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.System_Action_int_Event target = new DelegateFactory.System_Action_int_Event(func);
+            System.Action<int> result = new System.Action<int>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.System_Action_int_Event target = new DelegateFactory.System_Action_int_Event(func, self);
+            System.Action<int> result = new System.Action<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Action_int(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Action<int>), L, pos);
+    }
+
+    private void Push_System_Action_int(IntPtr L, System.Action<int> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public System.Comparison<int> System_Comparison_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Comparison<int> fn = delegate(int param0, int param1)
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.System_Comparison_int_Event target = new DelegateFactory.System_Comparison_int_Event(func);
+            System.Comparison<int> result = new System.Comparison<int>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.System_Comparison_int_Event target = new DelegateFactory.System_Comparison_int_Event(func, self);
+            System.Comparison<int> result = new System.Comparison<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_System_Comparison_int(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(System.Comparison<int>), L, pos);
+    }
+
+    private void Push_System_Comparison_int(IntPtr L, System.Comparison<int> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.TweenCallback DG_Tweening_TweenCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.TweenCallback fn = delegate()
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_TweenCallback_Event target = new DelegateFactory.DG_Tweening_TweenCallback_Event(func);
+            DG.Tweening.TweenCallback result = new DG.Tweening.TweenCallback(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_TweenCallback_Event target = new DelegateFactory.DG_Tweening_TweenCallback_Event(func, self);
+            DG.Tweening.TweenCallback result = new DG.Tweening.TweenCallback(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_TweenCallback(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.TweenCallback), L, pos);
+    }
+
+    private void Push_DG_Tweening_TweenCallback(IntPtr L, DG.Tweening.TweenCallback o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<float> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_float_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_float_Event(func);
+            DG.Tweening.Core.DOGetter<float> result = new DG.Tweening.Core.DOGetter<float>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_float_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_float_Event(func, self);
+            DG.Tweening.Core.DOGetter<float> result = new DG.Tweening.Core.DOGetter<float>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_float(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<float>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_float(IntPtr L, DG.Tweening.Core.DOGetter<float> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<float> fn = delegate(float param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_float_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_float_Event(func);
+            DG.Tweening.Core.DOSetter<float> result = new DG.Tweening.Core.DOSetter<float>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_float_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_float_Event(func, self);
+            DG.Tweening.Core.DOSetter<float> result = new DG.Tweening.Core.DOSetter<float>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_float(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<float>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_float(IntPtr L, DG.Tweening.Core.DOSetter<float> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<double> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_double_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_double_Event(func);
+            DG.Tweening.Core.DOGetter<double> result = new DG.Tweening.Core.DOGetter<double>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_double_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_double_Event(func, self);
+            DG.Tweening.Core.DOGetter<double> result = new DG.Tweening.Core.DOGetter<double>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_double(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<double>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_double(IntPtr L, DG.Tweening.Core.DOGetter<double> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<double> fn = delegate(double param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_double_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_double_Event(func);
+            DG.Tweening.Core.DOSetter<double> result = new DG.Tweening.Core.DOSetter<double>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_double_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_double_Event(func, self);
+            DG.Tweening.Core.DOSetter<double> result = new DG.Tweening.Core.DOSetter<double>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_double(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<double>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_double(IntPtr L, DG.Tweening.Core.DOSetter<double> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<int> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_int_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_int_Event(func);
+            DG.Tweening.Core.DOGetter<int> result = new DG.Tweening.Core.DOGetter<int>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_int_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_int_Event(func, self);
+            DG.Tweening.Core.DOGetter<int> result = new DG.Tweening.Core.DOGetter<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_int(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<int>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_int(IntPtr L, DG.Tweening.Core.DOGetter<int> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<int> fn = delegate(int param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_int_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_int_Event(func);
+            DG.Tweening.Core.DOSetter<int> result = new DG.Tweening.Core.DOSetter<int>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_int_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_int_Event(func, self);
+            DG.Tweening.Core.DOSetter<int> result = new DG.Tweening.Core.DOSetter<int>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_int(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<int>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_int(IntPtr L, DG.Tweening.Core.DOSetter<int> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<uint> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_uint_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_uint_Event(func);
+            DG.Tweening.Core.DOGetter<uint> result = new DG.Tweening.Core.DOGetter<uint>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_uint_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_uint_Event(func, self);
+            DG.Tweening.Core.DOGetter<uint> result = new DG.Tweening.Core.DOGetter<uint>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_uint(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<uint>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_uint(IntPtr L, DG.Tweening.Core.DOGetter<uint> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<uint> fn = delegate(uint param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_uint_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_uint_Event(func);
+            DG.Tweening.Core.DOSetter<uint> result = new DG.Tweening.Core.DOSetter<uint>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_uint_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_uint_Event(func, self);
+            DG.Tweening.Core.DOSetter<uint> result = new DG.Tweening.Core.DOSetter<uint>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_uint(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<uint>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_uint(IntPtr L, DG.Tweening.Core.DOSetter<uint> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<long> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_long_Event(func);
+            DG.Tweening.Core.DOGetter<long> result = new DG.Tweening.Core.DOGetter<long>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_long_Event(func, self);
+            DG.Tweening.Core.DOGetter<long> result = new DG.Tweening.Core.DOGetter<long>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_long(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<long>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_long(IntPtr L, DG.Tweening.Core.DOGetter<long> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<long> fn = delegate(long param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_long_Event(func);
+            DG.Tweening.Core.DOSetter<long> result = new DG.Tweening.Core.DOSetter<long>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_long_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_long_Event(func, self);
+            DG.Tweening.Core.DOSetter<long> result = new DG.Tweening.Core.DOSetter<long>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_long(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<long>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DG.Tweening.Core.DOSetter<long> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<ulong> fn = delegate()
+            {
+                return 0;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event(func);
+            DG.Tweening.Core.DOGetter<ulong> result = new DG.Tweening.Core.DOGetter<ulong>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOGetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOGetter<ulong> result = new DG.Tweening.Core.DOGetter<ulong>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_ulong(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<ulong>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_ulong(IntPtr L, DG.Tweening.Core.DOGetter<ulong> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+    public DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<ulong> fn = delegate(ulong param0)
+            {
+                return;
+            };
+            return fn;
+        }
+        else if (!flag)
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event(func);
+            DG.Tweening.Core.DOSetter<ulong> result = new DG.Tweening.Core.DOSetter<ulong>(target.Call);
+            target.method = result.Method;
+            return result;
+        }
+        else
+        {
+            DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOSetter<ulong> result = new DG.Tweening.Core.DOSetter<ulong>(target.CallWithSelf);
+            target.method = result.Method;
+            return result;
+        }
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_ulong(IntPtr L, int pos)
+    {
+        return LuaInterface.TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<ulong>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_ulong(IntPtr L, DG.Tweening.Core.DOSetter<ulong> o)
+    {
+        LuaInterface.ToLua.Push(L, o);
+    }
+
+
     /// <summary>
     /// Builds the string getter that DOTween reads from, backed by a Lua function. With a null func
     /// the result is a fixed default. Otherwise it is a new wrapper around func. Each call

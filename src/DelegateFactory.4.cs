@@ -736,4 +736,409 @@ public partial class DelegateFactory
     {
         ToLua.Push(L, o);
     }
+
+    private class DG_Tweening_EaseFunction_Event : LuaDelegate {
+        public DG_Tweening_EaseFunction_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_EaseFunction_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public float Call(float param0, float param1, float param2, float param3) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.Push(param3);
+            func.PCall();
+            float __o = (float)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+
+        public float CallWithSelf(float param0, float param1, float param2, float param3) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.Push(param3);
+            func.PCall();
+            float __o = (float)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_TweenCallback_int_Event : LuaDelegate {
+        public DG_Tweening_TweenCallback_int_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_TweenCallback_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(int param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_RectTransform_ReapplyDrivenProperties_Event : LuaDelegate {
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.RectTransform param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.RectTransform param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_Camera_CameraCallback_Event : LuaDelegate {
+        public UnityEngine_Camera_CameraCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Camera_CameraCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Camera param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Camera param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_Application_LowMemoryCallback_Event : LuaDelegate {
+        public UnityEngine_Application_LowMemoryCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Application_LowMemoryCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call() {
+            func.Call();
+        }
+
+        public void CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_Application_AdvertisingIdentifierCallback_Event : LuaDelegate {
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0, bool param1, string param2) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(string param0, bool param1, string param2) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_Application_LogCallback_Event : LuaDelegate {
+        public UnityEngine_Application_LogCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Application_LogCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0, string param1, UnityEngine.LogType param2) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(string param0, string param1, UnityEngine.LogType param2) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_AudioClip_PCMReaderCallback_Event : LuaDelegate {
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(float[] param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(float[] param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_AudioClip_PCMSetPositionCallback_Event : LuaDelegate {
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(int param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class System_Action_UnityEngine_Object_objects_Event : LuaDelegate {
+        public System_Action_UnityEngine_Object_objects_Event(LuaFunction func) : base(func) { }
+        public System_Action_UnityEngine_Object_objects_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Object param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Object param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class System_Action_System_Collections_Generic_List_UnityEngine_Object_Event : LuaDelegate {
+        public System_Action_System_Collections_Generic_List_UnityEngine_Object_Event(LuaFunction func) : base(func) { }
+        public System_Action_System_Collections_Generic_List_UnityEngine_Object_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(System.Collections.Generic.List<UnityEngine.Object> param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(System.Collections.Generic.List<UnityEngine.Object> param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class System_Action_UnityEngine_AsyncOperation_Event : LuaDelegate {
+        public System_Action_UnityEngine_AsyncOperation_Event(LuaFunction func) : base(func) { }
+        public System_Action_UnityEngine_AsyncOperation_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.AsyncOperation param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.AsyncOperation param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_UI_InputField_OnValidateInput_Event : LuaDelegate {
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public char Call(string param0, int param1, char param2) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            char __o = (char)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+
+        public char CallWithSelf(string param0, int param1, char param2) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.Push(param2);
+            func.PCall();
+            char __o = (char)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class UnityEngine_Events_UnityAction_string_Event : LuaDelegate {
+        public UnityEngine_Events_UnityAction_string_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(string param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_Canvas_WillRenderCanvases_Event : LuaDelegate {
+        public UnityEngine_Canvas_WillRenderCanvases_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Canvas_WillRenderCanvases_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call() {
+            func.Call();
+        }
+
+        public void CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class CTools_TimerTools_TimerToolsDel_Event : LuaDelegate {
+        public CTools_TimerTools_TimerToolsDel_Event(LuaFunction func) : base(func) { }
+        public CTools_TimerTools_TimerToolsDel_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(object param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(object param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class CTools_TimerTools_TimerToolsDel2_Event : LuaDelegate {
+        public CTools_TimerTools_TimerToolsDel2_Event(LuaFunction func) : base(func) { }
+        public CTools_TimerTools_TimerToolsDel2_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call() {
+            func.Call();
+        }
+
+        public void CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class UnityEngine_UI_OldLoopScrollRect_prefabNameDelegate_Event : LuaDelegate {
+        public UnityEngine_UI_OldLoopScrollRect_prefabNameDelegate_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_UI_OldLoopScrollRect_prefabNameDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public string Call(int param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            string __o = func.CheckString();
+            func.EndPCall();
+            return __o;
+        }
+
+        public string CallWithSelf(int param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            string __o = func.CheckString();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class UnityEngine_UI_OldLoopScrollRect_prefabCountDelegate_Event : LuaDelegate {
+        public UnityEngine_UI_OldLoopScrollRect_prefabCountDelegate_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_UI_OldLoopScrollRect_prefabCountDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public int Call(int param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            int __o = (Int32)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+
+        public int CallWithSelf(int param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            int __o = (Int32)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
 }

@@ -5,6 +5,8 @@ using UnityEngine;
 using DG.Tweening;
 
 public partial class DelegateFactory {
+    public delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
+
     /// <summary>
     /// Static map from a delegate type to the creator that builds it, shared across the whole
     /// program.
@@ -391,6 +393,405 @@ public partial class DelegateFactory {
             return __o;
         }
     }
+
+    private class DG_Tweening_Core_DOSetter_long_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_long_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_long_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(long param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(long param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_ulong_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_ulong_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_ulong_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public ulong Call() {
+            func.BeginPCall();
+            func.PCall();
+            ulong __o = (ulong)func.CheckLong();
+            func.EndPCall();
+            return __o;
+        }
+
+        public ulong CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            ulong __o = (ulong)func.CheckLong();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_ulong_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_ulong_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_ulong_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(ulong param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(ulong param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_string_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_string_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public string Call() {
+            func.BeginPCall();
+            func.PCall();
+            string __o = func.CheckString();
+            func.EndPCall();
+            return __o;
+        }
+
+        public string CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            string __o = func.CheckString();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_string_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_string_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(string param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector2 Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Vector2 __o = func.CheckValue<UnityEngine.Vector2>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Vector2 CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Vector2 __o = func.CheckValue<UnityEngine.Vector2>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector2 param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Vector2 param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector3 Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Vector3 __o = func.CheckValue<UnityEngine.Vector3>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Vector3 CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Vector3 __o = func.CheckValue<UnityEngine.Vector3>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector3 param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Vector3 param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector4 Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Vector4 __o = func.CheckValue<UnityEngine.Vector4>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Vector4 CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Vector4 __o = func.CheckValue<UnityEngine.Vector4>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector4 param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Vector4 param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Quaternion Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Quaternion __o = func.CheckValue<UnityEngine.Quaternion>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Quaternion CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Quaternion __o = func.CheckValue<UnityEngine.Quaternion>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Quaternion param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Quaternion param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Color_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Color Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Color __o = func.CheckValue<UnityEngine.Color>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Color CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Color __o = func.CheckValue<UnityEngine.Color>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Color_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Color param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Color param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Rect Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.Rect __o = func.CheckValue<UnityEngine.Rect>();
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.Rect CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.Rect __o = func.CheckValue<UnityEngine.Rect>();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Rect param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Rect param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event : LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.RectOffset Call() {
+            func.BeginPCall();
+            func.PCall();
+            UnityEngine.RectOffset __o = (UnityEngine.RectOffset)func.CheckObject(typeof(UnityEngine.RectOffset));
+            func.EndPCall();
+            return __o;
+        }
+
+        public UnityEngine.RectOffset CallWithSelf() {
+            func.BeginPCall();
+            func.Push(self);
+            func.PCall();
+            UnityEngine.RectOffset __o = (UnityEngine.RectOffset)func.CheckObject(typeof(UnityEngine.RectOffset));
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event : LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.RectOffset param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.RectOffset param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
 
     /// <summary>
     /// Every creator below follows this shape. A null func gives a do-nothing delegate, and flag
@@ -919,6 +1320,262 @@ public partial class DelegateFactory {
     private void Push_Spine_AnimationState_TrackEntryEventDelegate(IntPtr L, Spine.AnimationState.TrackEntryEventDelegate o)
     {
         ToLua.Push(L, o);
+    }
+
+    private class WWWRequest_WWWRequestDel_Event : LuaDelegate {
+        public WWWRequest_WWWRequestDel_Event(LuaFunction func) : base(func) { }
+        public WWWRequest_WWWRequestDel_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.WWW param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.WWW param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class WWWRequest_WebRequestDel_Event : LuaDelegate {
+        public WWWRequest_WebRequestDel_Event(LuaFunction func) : base(func) { }
+        public WWWRequest_WebRequestDel_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Networking.UnityWebRequest param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Networking.UnityWebRequest param0, object[] param1) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class System_Predicate_string_Event : LuaDelegate {
+        public System_Predicate_string_Event(LuaFunction func) : base(func) { }
+        public System_Predicate_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public bool Call(string param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            bool __o = func.CheckBoolean();
+            func.EndPCall();
+            return __o;
+        }
+
+        public bool CallWithSelf(string param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            bool __o = func.CheckBoolean();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class System_Action_string_Event : LuaDelegate {
+        public System_Action_string_Event(LuaFunction func) : base(func) { }
+        public System_Action_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(string param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class System_Comparison_string_Event : LuaDelegate {
+        public System_Comparison_string_Event(LuaFunction func) : base(func) { }
+        public System_Comparison_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public int Call(string param0, string param1) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            int __o = (Int32)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+
+        public int CallWithSelf(string param0, string param1) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            int __o = (Int32)func.CheckNumber();
+            func.EndPCall();
+            return __o;
+        }
+    }
+
+    private class ButtonHandler_VoidDelegate_Event : LuaDelegate {
+        public ButtonHandler_VoidDelegate_Event(LuaFunction func) : base(func) { }
+        public ButtonHandler_VoidDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector2 param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(UnityEngine.Vector2 param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_Unity_UpdateBonesDelegate_Event : LuaDelegate {
+        public Spine_Unity_UpdateBonesDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_Unity_UpdateBonesDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.Unity.ISkeletonAnimation param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.Unity.ISkeletonAnimation param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate_Event : LuaDelegate {
+        public Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.Unity.SkeletonRenderer param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.Unity.SkeletonRenderer param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_Unity_MeshGeneratorDelegate_Event : LuaDelegate {
+        public Spine_Unity_MeshGeneratorDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_Unity_MeshGeneratorDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.Unity.MeshGeneratorBuffers param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.Unity.MeshGeneratorBuffers param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_Unity_SkeletonRenderer_InstructionDelegate_Event : LuaDelegate {
+        public Spine_Unity_SkeletonRenderer_InstructionDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_Unity_SkeletonRenderer_InstructionDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.Unity.SkeletonRendererInstruction param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.Unity.SkeletonRendererInstruction param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_AnimationState_TrackEntryDelegate_Event : LuaDelegate {
+        public Spine_AnimationState_TrackEntryDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_AnimationState_TrackEntryDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.TrackEntry param0) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.TrackEntry param0) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.PCall();
+            func.EndPCall();
+        }
+    }
+
+    private class Spine_AnimationState_TrackEntryEventDelegate_Event : LuaDelegate {
+        public Spine_AnimationState_TrackEntryEventDelegate_Event(LuaFunction func) : base(func) { }
+        public Spine_AnimationState_TrackEntryEventDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(Spine.TrackEntry param0, Spine.Event param1) {
+            func.BeginPCall();
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public void CallWithSelf(Spine.TrackEntry param0, Spine.Event param1) {
+            func.BeginPCall();
+            func.Push(self);
+            func.Push(param0);
+            func.Push(param1);
+            func.PCall();
+            func.EndPCall();
+        }
     }
 
 }

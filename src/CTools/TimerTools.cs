@@ -4,44 +4,37 @@ using UnityEngine;
 namespace CTools
 {
     /// <summary>
-    /// Timers fired from Update: AddAction gives the timer's index, RemoveAction cancels it and
-    /// sets the index to -1. A looping timer fires again every time seconds until removed.
+    /// Timers that fire from Update: AddAction gives the timer's index, RemoveAction cancels it and
+    /// sets the caller's index to -1.
     /// </summary>
     public class TimerTools : Singleton<TimerTools>
     {
         public delegate void TimerToolsDel(object param);
         public delegate void TimerToolsDel2();
 
-        private class TimerInfo
+        class TimerInfo
         {
             public TimerToolsDel action;
             public float time;
-            public float fireTime;
-            public bool isLoop;
+            public float due;
+            public bool repeat;
             public object param;
-            public bool isRealTime;
+            public bool realTime;
         }
 
         private Dictionary<int, TimerInfo> timers = new Dictionary<int, TimerInfo>();
-        private int nextIndex = 0;
+        private int lastIndex = -1;
 
-        private static float Now(bool isRealTime)
+        /// <summary>
+        /// Calls action(param) after time seconds (real time when realTime), again every time
+        /// seconds when repeat.
+        /// </summary>
+        public int AddAction(TimerToolsDel action, float time, bool repeat, string name, object param, bool realTime)
         {
-            return isRealTime ? Time.unscaledTime : Time.time;
-        }
-
-        public int AddAction(TimerToolsDel action, float time, bool isLoop, string name, object param, bool isRealTime)
-        {
-            TimerInfo info = new TimerInfo();
-            info.action = action;
-            info.time = time;
-            info.fireTime = Now(isRealTime) + time;
-            info.isLoop = isLoop;
-            info.param = param;
-            info.isRealTime = isRealTime;
-            int index = nextIndex++;
-            timers[index] = info;
-            return index;
+            TimerInfo info = new TimerInfo() { action = action, time = time, repeat = repeat, param = param, realTime = realTime };
+            info.due = Now(realTime) + time;
+            timers.Add(++lastIndex, info);
+            return lastIndex;
         }
 
         public void RemoveAction(ref int index)
@@ -50,25 +43,36 @@ namespace CTools
             index = -1;
         }
 
+        static float Now(bool realTime)
+        {
+            return realTime ? Time.realtimeSinceStartup : Time.time;
+        }
+
         void Update()
         {
-            // A fired action may add or remove timers, so the due ones are taken first.
-            List<int> due = new List<int>();
-            foreach (KeyValuePair<int, TimerInfo> pair in timers)
+            foreach (KeyValuePair<int, TimerInfo> item in new List<KeyValuePair<int, TimerInfo>>(timers))
             {
-                if (Now(pair.Value.isRealTime) >= pair.Value.fireTime)
-                    due.Add(pair.Key);
-            }
-            foreach (int index in due)
-            {
-                TimerInfo info;
-                if (!timers.TryGetValue(index, out info))
+                TimerInfo info = item.Value;
+                if (!timers.ContainsKey(item.Key) || Now(info.realTime) < info.due)
+                {
                     continue;
-                if (info.isLoop)
-                    info.fireTime += info.time;
+                }
+                if (info.repeat)
+                {
+                    info.due += info.time;
+                }
                 else
-                    timers.Remove(index);
-                info.action(info.param);
+                {
+                    timers.Remove(item.Key);
+                }
+                try
+                {
+                    info.action(info.param);
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
             }
         }
     }

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.AnimationCurve: a value that is only kept and handed back.
+namespace UnityEngine
+{
+    public partial class AnimationCurve
+    {
+    }
+}

@@ -11,6 +11,22 @@ namespace UnityEngine
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
     }
 
+    public partial class Camera
+    {
+        public delegate void CameraCallback(Camera cam);
+    }
+
+    public partial class AudioClip
+    {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+    }
+
+    public partial class Canvas
+    {
+        public delegate void WillRenderCanvases();
+    }
+
     public class RectOffset
     {
     }

@@ -55,6 +55,7 @@ public class ThreadManager : Singleton<ThreadManager>
 
     public ThreadManager()
     {
+        mainThreadId = Thread.CurrentThread.ManagedThreadId;
     }
 
     public bool IsMainThread

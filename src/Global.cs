@@ -28,4 +28,5 @@ public class Global
     public static string playerid;
     public static string package;
     public static bool IS_USEBUNDLES;
+    public static AssetBundle luaCodeBundel;
 }

@@ -73,7 +73,10 @@ function H.regvar(T, name, get, set)
     rawget(T, '.get')[name] = get and wrap(get)
     rawget(T, '.set')[name] = set and wrap(set)
 end
-function H.regconst(T, name, v) rawget(T, '.get')[name] = function() return v end end
+function H.regconst(T, name, v)
+    v = math.tointeger(v) or v
+    rawget(T, '.get')[name] = function() return v end
+end
 function H.setbase(T, B) rawset(T, '.base', B) end
 function H.get(t, k) return t[k] end
 function H.set(t, k, v) t[k] = v end

@@ -16,7 +16,12 @@ namespace LuaInterface
         public static void lua_pushstring(IntPtr L, string s) { if (s == null) S(L).PushNil(); else S(L).PushString(s); }
         public static void lua_pushboolean(IntPtr L, bool b) { S(L).PushBoolean(b); }
         public static void lua_pushinteger(IntPtr L, long n) { S(L).PushInteger(n); }
-        public static void lua_pushnumber(IntPtr L, double n) { S(L).PushNumber(n); }
+        // Integral numbers go as Lua integers, so 73 reads and prints as 73 (ToLua's LuaJIT had one number type).
+        public static void lua_pushnumber(IntPtr L, double n)
+        {
+            if (n == Math.Floor(n) && Math.Abs(n) < 9e15) S(L).PushInteger((long)n);
+            else S(L).PushNumber(n);
+        }
         public static double lua_tonumber(IntPtr L, int pos) { return S(L).ToNumber(pos); }
         public static bool lua_toboolean(IntPtr L, int pos) { return S(L).ToBoolean(pos); }
         public static void tolua_pushint64(IntPtr L, long n) { S(L).PushInteger(n); }
@@ -86,7 +91,7 @@ namespace LuaInterface
             else if (o is string) lua.PushString((string)o);
             else if (o is bool) lua.PushBoolean((bool)o);
             else if (o is LuaBaseRef) ((LuaBaseRef)o).PushRef(L);
-            else if (o is double || o is float || o is decimal) lua.PushNumber(Convert.ToDouble(o));
+            else if (o is double || o is float || o is decimal) LuaDLL.lua_pushnumber(L, Convert.ToDouble(o));
             else if (o is ulong) lua.PushInteger((long)(ulong)o);
             else if (o.GetType().IsPrimitive && !(o is char) && !(o is IntPtr)) lua.PushInteger(Convert.ToInt64(o));
             else if (o is Vector2) PushFields(lua, "xy", ((Vector2)o).x, ((Vector2)o).y);

@@ -209,5 +209,61 @@ namespace Game.Tests
                 ResetAssetConfig();
             }
         }
+
+        [Fact]
+        public void RequestQueueGetsBodiesBundlesAndTimeouts()
+        {
+            using (TestEnv env = new TestEnv())
+            using (LoopbackServer server = new LoopbackServer())
+            {
+                server.Answers["/a"] = "body";
+                server.Answers["/b.unity3d"] = "bundle";
+                List<string> got = new List<string>();
+                WWWRequest.WWWRequestDel keep = (www, param) => got.Add(www.text + param[0]);
+                Assert.NotNull(WWWRequest.Instance.Request(server.Url + "a", keep, "!"));
+                Assert.Null(WWWRequest.Instance.Request("", keep));
+                Assert.Null(WWWRequest.Instance.Request(server.Url + "a", (WWWRequest.WWWRequestDel)null));
+                Assert.True(Engine.RunUntil(() => got.Count == 1));
+                Assert.Equal("body!", got[0]);
+
+                for (int i = 0; i < 3; i++)
+                {
+                    WWWRequest.Instance.RequestBundle(server.Url + "b.unity3d", keep, i / 2, false, i);
+                    Assert.True(Engine.RunUntil(() => got.Count == i + 2));
+                    Assert.Equal("bundle" + i, got[i + 1]);
+                }
+                Assert.Equal(2, server.Count("b.unity3d"));
+
+                UnityEngine.Networking.UnityWebRequest answered = null;
+                int calls = 0;
+                WWWRequest.WebRequestDel take = (r, param) => { calls++; answered = r; };
+                WWWRequest.Instance.RequestUnityWebRequest(server.Url + "a", take, false, 100f);
+                Assert.True(Engine.RunUntil(() => calls == 1));
+                Assert.Equal("body", answered.downloadHandler.text);
+                server.DelayMs = 3000;
+                WWWRequest.Instance.RequestUnityWebRequest(server.Url + "a", take, false, 0.5f);
+                Assert.True(Engine.RunUntil(() => calls == 2));
+                Assert.Null(answered);
+            }
+        }
+
+        [Fact]
+        public void ThrowingCallbackIsLoggedAndFiresOnce()
+        {
+            using (TestEnv env = new TestEnv())
+            using (LoopbackServer server = new LoopbackServer())
+            {
+                List<string> errors = new List<string>();
+                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception || type == LogType.Error) errors.Add(text); };
+                Application.logMessageReceived += log;
+                int calls = 0;
+                WWWRequest.Instance.Request(server.Url + "x", (www, param) => { calls++; throw new InvalidOperationException("boom"); });
+                Assert.True(Engine.RunUntil(() => calls == 1));
+                Engine.Frames(10);
+                Application.logMessageReceived -= log;
+                Assert.Equal(1, calls);
+                Assert.Contains(errors, e => e.Contains("boom"));
+            }
+        }
     }
 }

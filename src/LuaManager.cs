@@ -12,6 +12,7 @@ public class LuaManager : CTools.Singleton<LuaManager>
     {
         lua = new LuaState();
         LuaBinder.Bind(lua);
+        DelegateFactory.Init();
         lua.AddSearchPath(AppConst.FrameworkRoot + "/Lua");
         lua.DoFile("Main.lua");
         LuaFunction main = lua.GetFunction("Main");

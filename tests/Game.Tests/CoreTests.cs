@@ -51,6 +51,25 @@ namespace Game.Tests
                 Assert.True(p == null);
                 UnityEngine.Object.DestroyImmediate(go);
                 Assert.Null(go.Must<Probe>());
+
+                var parent = new GameObject("parent");
+                parent.layer = 5;
+                parent.transform.localPosition = new Vector3(3, 4, 5);
+                parent.transform.localScale = new Vector3(2, 2, 2);
+                Assert.Null(parent.transform.GetLastChild());
+                Transform child = parent.transform.AddEmptyChild("a");
+                Assert.Equal(5, child.gameObject.layer);
+                Assert.Equal(Vector3.zero, child.localPosition);
+                Assert.Equal(Vector3.one, child.localScale);
+                Transform deep = child.AddEmptyChild("b");
+                Assert.Same(deep, parent.transform.FindChildIf("a/b"));
+                Transform made = parent.transform.FindChildIf("c");
+                Assert.Same(made, parent.transform.GetLastChild());
+                Assert.Equal("c", made.name);
+                Probe q = parent.transform.FindChildComponentIf<Probe>("a");
+                Assert.Same(child.gameObject, q.gameObject);
+                Assert.Same(q, child.gameObject.GetComponentIf<Probe>());
+                Assert.Same(q, child.gameObject.GetComponentIf(new GameObject("x").AddComponent<Probe>()));
             }
         }
 

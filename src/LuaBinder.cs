@@ -11,6 +11,8 @@ public static class LuaBinder
 		GlobalWrap.Register(L);
 		GameManagerWrap.Register(L);
 		AssetUpdaterDownloadInfoWrap.Register(L);
+		HttpHandleWrap.Register(L);
+		ReportManagerWrap.Register(L);
 		L.BeginModule("CTools");
 		CTools_Singleton_GameManagerWrap.Register(L);
 		L.EndModule();

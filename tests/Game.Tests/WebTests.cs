@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using LuaFramework;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -263,6 +264,98 @@ namespace Game.Tests
                 Application.logMessageReceived -= log;
                 Assert.Equal(1, calls);
                 Assert.Contains(errors, e => e.Contains("boom"));
+            }
+        }
+
+        static LuaState StartLua()
+        {
+            LuaState lua = new LuaState();
+            LuaBinder.Bind(lua);
+            return lua;
+        }
+
+        [Fact]
+        public void LuaRequestsPostFormsAndAreRemovable()
+        {
+            using (TestEnv env = new TestEnv())
+            using (LoopbackServer server = new LoopbackServer())
+            using (LuaState lua = StartLua())
+            {
+                server.Answers["/post"] = "ok";
+                lua.DoString("calls = 0 function done(www, param) calls = calls + 1 gotWWW = www ~= nil end");
+                LuaFunction done = lua.GetFunction("done");
+                Dictionary<string, string> form = new Dictionary<string, string> { { "user", "ann" } };
+                Dictionary<string, byte[]> files = new Dictionary<string, byte[]> { { "pic", Encoding.UTF8.GetBytes("PIXELS") } };
+                WWWRequest.Instance.RequestPost(server.Url + "post", form, files, done);
+                Assert.True(Engine.RunUntil(() => Convert.ToInt32(lua["calls"]) == 1));
+                Assert.Equal(true, lua["gotWWW"]);
+                Assert.Equal(1, server.Count("name=user\r\n\r\nann"));
+                Assert.Equal(1, server.Count("PIXELS"));
+
+                bool kept = false;
+                WWWRequest.Instance.Request(server.Url + "post", done);
+                WWWRequest.Instance.Request(server.Url + "post", (www, param) => kept = true);
+                WWWRequest.Instance.RemoveAllLuaRequest();
+                Assert.True(Engine.RunUntil(() => kept));
+                Engine.Frames(10);
+                Assert.Equal(1, Convert.ToInt32(lua["calls"]));
+            }
+        }
+
+        [Fact]
+        public void HttpHandleRequestsFromLua()
+        {
+            using (TestEnv env = new TestEnv())
+            using (LoopbackServer server = new LoopbackServer())
+            using (LuaState lua = StartLua())
+            {
+                server.Answers["/echo"] = "pong";
+                lua.DoString(@"
+                    local url = ...
+                    HttpHandle.SetDafault(url)
+                    HttpHandle.RequestCall('echo', 'k=v', function(t) got1 = t end)
+                    local h = HttpHandle.SetHttp(url)
+                    address = h.Address
+                    h:Request('echo', 'a=1&b=x%20y', function(t) got2 = t end, true)
+                    h:Request('missing', 'q=1', function(t) got3 = (t == nil) end, false, true)
+                    ok, err = pcall(HttpHandle.RequestCall, 'echo')".Replace("...", "'" + server.Url + "'"));
+                Assert.True(Engine.RunUntil(() => lua["got1"] != null && lua["got2"] != null && lua["got3"] != null));
+                Assert.Equal("pong", lua["got1"]);
+                Assert.Equal("pong", lua["got2"]);
+                Assert.Equal(true, lua["got3"]);
+                Assert.Equal(server.Url, lua["address"]);
+                Assert.Equal(1, server.Count("POST /echo k=v"));
+                Assert.Equal(1, server.Count("GET /missing?q=1"));
+                Assert.Equal(1, server.Count("POST /echo a=1&b=x+y"));
+                Assert.Equal(false, lua["ok"]);
+                Assert.Contains("HttpHandle.RequestCall", (string)lua["err"]);
+            }
+        }
+
+        [Fact]
+        public void ReportsFromLuaReachTheServer()
+        {
+            using (TestEnv env = new TestEnv())
+            using (LoopbackServer server = new LoopbackServer())
+            using (LuaState lua = StartLua())
+            {
+                server.Answers["/report"] = "thanks";
+                lua.DoString(@"
+                    ReportManager.Report('early', 'm')
+                    ReportManager.Initialize('URLreport')
+                    ReportManager.Report('two', 'm')
+                    ReportManager.Report('three', 'm', 'x')
+                    ReportManager.Report('four', 'm', 'x', 'y')
+                    ReportManager.Report('five', 'm', 'x', 'y', function(t) answer = t end)".Replace("URL", server.Url));
+                Assert.True(Engine.RunUntil(() => lua["answer"] != null));
+                Engine.RunUntil(() => server.Count("POST /report") == 4);
+                ReportManager.Initialize(null);
+                Assert.Equal("thanks", lua["answer"]);
+                Assert.Equal(0, server.Count("early"));
+                Assert.Equal(1, server.Count("name=two&msg=m"));
+                Assert.Equal(1, server.Count("name=three&msg=m&a=x"));
+                Assert.Equal(1, server.Count("name=four&msg=m&a=x&b=y"));
+                Assert.Equal(1, server.Count("name=five&msg=m&a=x&b=y"));
             }
         }
     }

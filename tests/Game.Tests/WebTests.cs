@@ -40,7 +40,7 @@ namespace Game.Tests
             {
                 HttpListenerContext c;
                 try { c = listener.GetContext(); } catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Answer(c));
+                ThreadPool.QueueUserWorkItem(_ => { try { Answer(c); } catch (Exception) { } });
             }
         }
 
@@ -54,7 +54,8 @@ namespace Game.Tests
             lock (Answers) Answers.TryGetValue(path, out answer);
             c.Response.StatusCode = answer == null ? 404 : 200;
             byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "missing");
-            try { c.Response.OutputStream.Write(bytes, 0, bytes.Length); c.Response.Close(); } catch (Exception) { }
+            c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            c.Response.Close();
         }
 
         public int Count(string part)
@@ -267,6 +268,17 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>Frames at the engine's pace in real time, so request timeouts count real seconds.</summary>
+        static bool RunRealTime(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+            {
+                Engine.Frame();
+                Thread.Sleep(33);
+            }
+            return condition();
+        }
+
         static LuaState StartLua()
         {
             LuaState lua = new LuaState();
@@ -319,7 +331,7 @@ namespace Game.Tests
                     h:Request('echo', 'a=1&b=x%20y', function(t) got2 = t end, true)
                     h:Request('missing', 'q=1', function(t) got3 = (t == nil) end, false, true)
                     ok, err = pcall(HttpHandle.RequestCall, 'echo')".Replace("...", "'" + server.Url + "'"));
-                Assert.True(Engine.RunUntil(() => lua["got1"] != null && lua["got2"] != null && lua["got3"] != null));
+                Assert.True(RunRealTime(() => lua["got1"] != null && lua["got2"] != null && lua["got3"] != null));
                 Assert.Equal("pong", lua["got1"]);
                 Assert.Equal("pong", lua["got2"]);
                 Assert.Equal(true, lua["got3"]);

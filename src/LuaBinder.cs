@@ -11,6 +11,7 @@ public static class LuaBinder
 		GlobalWrap.Register(L);
 		GameManagerWrap.Register(L);
 		AssetUpdaterDownloadInfoWrap.Register(L);
+		ResourcesManagerWrap.Register(L);
 		L.BeginModule("CTools");
 		CTools_Singleton_GameManagerWrap.Register(L);
 		L.EndModule();

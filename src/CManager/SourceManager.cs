@@ -46,7 +46,7 @@ namespace CManager
             extMap.Add((int)Common.CommonEnum.GAME_LOAD_TYPE.UI_ICON, ".prefab");
             extMap.Add((int)Common.CommonEnum.GAME_LOAD_TYPE.SHADER, ".shader");
             extMap.Add((int)Common.CommonEnum.GAME_LOAD_TYPE.MATERIAL, ".mat");
-            extMap.Add((int)Common.CommonEnum.GAME_LOAD_TYPE.AUDIO, ".mp3");
+            extMap.Add((int)Common.CommonEnum.GAME_LOAD_TYPE.AUDIOCLIP, ".mp3");
         }
 
         private void ReSetSourceManager()

@@ -13,6 +13,7 @@ public static class LuaBinder
 		AssetUpdaterDownloadInfoWrap.Register(L);
 		HttpHandleWrap.Register(L);
 		ReportManagerWrap.Register(L);
+		ResourcesManagerWrap.Register(L);
 		L.BeginModule("CTools");
 		CTools_Singleton_GameManagerWrap.Register(L);
 		L.EndModule();

@@ -13,7 +13,7 @@ namespace DG.Tweening
     /// A tween: apply(p) is handed the eased progress, 0 at the start and 1 at the end of one loop;
     /// an Incremental loop n hands n + progress, a Yoyo loop runs it back.
     /// </summary>
-    public partial class Tween
+    public partial class Tween : Core.ABSSequentiable
     {
         public object target;
         public object id;

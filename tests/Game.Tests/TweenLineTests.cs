@@ -14,16 +14,7 @@ namespace Game.Tests
         static LuaState NewLua()
         {
             LuaState lua = new LuaState();
-            lua.BeginModule(null);
-            lua.BeginModule("DG");
-            lua.BeginModule("Tweening");
-            DG_Tweening_DOTweenPathWrap.Register(lua);
-            lua.EndModule();
-            lua.EndModule();
-            lua.BeginModule("Vectrosity");
-            Vectrosity_VectorLineWrap.Register(lua);
-            lua.EndModule();
-            lua.EndModule();
+            LuaBinder.Bind(lua);
             lua.DoString(@"
                 function set(o, k, v) o[k] = v; local r = o[k]; o[k] = r end
                 function get(o, k) return o[k] end

@@ -40,9 +40,6 @@ namespace DG.Tweening
         }
 
         public bool IsActive() { return !killed; }
-        public bool IsPlaying() { return playing && !killed; }
-        public bool IsComplete() { return loops >= 0 && elapsed >= Total; }
-        public float Elapsed() { return elapsed; }
         float Total { get { return loops < 0 ? float.MaxValue : duration * Math.Max(loops, 1); } }
 
         public void Play()

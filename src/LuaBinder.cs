@@ -36,6 +36,7 @@ public static class LuaBinder
 		L.BeginModule("Vectrosity");
 		Vectrosity_JoinsWrap.Register(L);
 		Vectrosity_LineTypeWrap.Register(L);
+		Vectrosity_VectorLineWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("SA");
 		L.BeginModule("IOSNative");
@@ -46,6 +47,7 @@ public static class LuaBinder
 		L.EndModule();
 		L.BeginModule("DG");
 		L.BeginModule("Tweening");
+		DG_Tweening_DOTweenPathWrap.Register(L);
 		L.BeginModule("Core");
 		DG_Tweening_Core_ABSSequentiableWrap.Register(L);
 		L.EndModule();

@@ -1,4 +1,4 @@
-// Stand-in for the Google Play billing plug-in (GoogleIAB, GoogleIABManager, GooglePurchase, GoogleSkuInfo): no store here, so billing answers unpaid; answers come as the manager's events on the next frame.
+// Stand-in for the Google Play billing plug-in (GoogleIAB, GoogleIABManager, GooglePurchase, GoogleSkuInfo): no store here, so billing answers unpaid; answers come as the manager's events on the next frame, the inventory listing each asked product.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -86,7 +86,7 @@ public class GoogleIABManager : MonoBehaviour
 
     internal void Inventory(string[] skus)
     {
-        queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(owned), new List<GoogleSkuInfo>());
+        queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(owned), new List<string>(skus).ConvertAll(sku => new GoogleSkuInfo { productId = sku }));
     }
 
     internal void Purchase(string sku)
@@ -128,4 +128,5 @@ public class GooglePurchase
 
 public class GoogleSkuInfo
 {
+    public string productId { get; set; }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK (FB, FB.Mobile, IResult kinds, HttpMethod): no Facebook here; init succeeds, nobody is logged in and a login ends cancelled unless a test's own call signed a user in, a graph call answers with an error. Answers come on the next frame.
+// Stand-in for the Facebook SDK (FB, FB.Mobile, IResult kinds, HttpMethod): no Facebook here; init succeeds, nobody is logged in and a login ends cancelled unless a test's own call set AccessToken.CurrentAccessToken, a graph call answers with an error. Answers come on the next frame.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -86,12 +86,6 @@ namespace Facebook.Unity
         {
             string error = "Facebook is not reachable from this machine";
             Answer(callback, new Result { Error = error, RawResult = "{\"error\":{\"message\":\"" + error + "\"}}" });
-        }
-
-        /// <summary>Only tests call this: signs the user of this token in, as a login dialog would.</summary>
-        public static void TestSignIn(AccessToken token)
-        {
-            AccessToken.CurrentAccessToken = token;
         }
 
         static void Answer<T>(FacebookDelegate<T> callback, T result) where T : IResult

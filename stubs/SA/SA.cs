@@ -4,6 +4,10 @@ using UnityEngine;
 
 namespace SA.Common.Debug
 {
+    /// <summary>Only gives the namespace, which the store managers name in a using, a place in the assembly.</summary>
+    static class Namespace
+    {
+    }
 }
 
 namespace SA.Common.Pattern

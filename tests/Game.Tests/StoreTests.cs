@@ -132,5 +132,139 @@ namespace Game.Tests
                 Assert.Equal(new object[] { 1L, "gem:0.99", 1L, "gem" }, new[] { lua["calls.list"], Arg(lua, "list", 1), lua["calls.provide"], Arg(lua, "provide", 1) });
             }
         }
+
+        [Fact]
+        public void FacebookInitsOnceAndLoginHandsOnlyASignedInTokenToLua()
+        {
+            using (new TestEnv())
+            using (LuaState lua = Lua(Record + @" onInit = record('init') onInfo = record('info')
+                function onLogin(token) logins = (logins or 0) + 1 seen = token.UserId .. ' ' .. token.TokenString perms = token.Permissions end"))
+            {
+                FaceBookManager fb = FaceBookManager.Instance;
+                fb.InitFaceBook(lua.GetFunction("onInit"));
+                Engine.Frames(2);
+                Assert.True(fb.FaceBookIsInit());
+                fb.InitFaceBook(lua.GetFunction("onInit"));
+                Assert.Equal(2L, lua["calls.init"]);
+
+                fb.LoginFaceBook(lua.GetFunction("onLogin"));
+                Engine.Frames(2);
+                Assert.Null(lua["logins"]);
+                var perms = new List<string> { "public_profile", "email" };
+                AccessToken.CurrentAccessToken = new AccessToken("tok", "u1", DateTime.Now.AddDays(1), perms, null);
+                fb.LoginFaceBook(lua.GetFunction("onLogin"));
+                Engine.Frames(2);
+                Assert.Equal(new object[] { 1L, "u1 tok", perms }, new[] { lua["logins"], lua["seen"], lua["perms"] });
+                Assert.False(FB.IsLoggedIn);
+
+                fb.GetUserInfo(lua.GetFunction("onInfo"));
+                Engine.Frames(2);
+                Assert.Contains("\"error\"", (string)Arg(lua, "info", 1));
+            }
+        }
+
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAMAAAACCAYAAACddGYaAAAAEUlEQVR4nGM4wcX1H4YZkDkAjuULI1pZ8ZAAAAAASUVORK5CYII=");
+
+        /// <summary>A finished GET from a server on 127.0.0.1 that answers /pic with a 3x2 PNG and anything else with 404.</summary>
+        static UnityWebRequest LoopbackGet(string path)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            using (HttpListener listener = new HttpListener())
+            {
+                listener.Prefixes.Add(url);
+                listener.Start();
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    HttpListenerContext c = listener.GetContext();
+                    c.Response.StatusCode = c.Request.Url.AbsolutePath == "/pic" ? 200 : 404;
+                    if (c.Response.StatusCode == 200) c.Response.OutputStream.Write(Png, 0, Png.Length);
+                    c.Response.Close();
+                });
+                UnityWebRequest www = UnityWebRequest.Get(url + path);
+                www.Send();
+                Assert.True(Engine.RunUntil(() => www.isDone));
+                return www;
+            }
+        }
+
+        [Fact]
+        public void FacebookImagesAreCachedAndEveryWaiterAnswered()
+        {
+            using (new TestEnv())
+            using (LuaState lua = Lua(Record + " onA = record('a') onB = record('b') onC = record('c') onD = record('d')"))
+            {
+                UnityWebRequest ok = LoopbackGet("pic"), missing = LoopbackGet("nothing");
+                // No frame runs after the first GetFacebookImage, so the queued request to the real host is never sent.
+                FaceBookManager fb = FaceBookManager.Instance;
+                fb.GetFacebookImage("7", lua.GetFunction("onA"), "panelA", null);
+                fb.GetFacebookImage("7", lua.GetFunction("onB"), "panelB", null);
+                fb.LoadImageCallBack(ok, new object[] { lua.GetFunction("onA"), "7", "panelA", null });
+                Texture2D tex = (Texture2D)Arg(lua, "a", 2);
+                Assert.Equal(new object[] { 0L, 3, 2, "panelA" }, new[] { Arg(lua, "a", 1), tex.width, tex.height, Arg(lua, "a", 3) });
+                Assert.Equal(new object[] { 1L, 0L, tex, "panelB" }, new[] { lua["calls.b"], Arg(lua, "b", 1), Arg(lua, "b", 2), Arg(lua, "b", 3) });
+                fb.GetFacebookImage("7", lua.GetFunction("onC"), "panelC", null);
+                Assert.Equal(new object[] { 0L, tex }, new[] { Arg(lua, "c", 1), Arg(lua, "c", 2) });
+
+                fb.GetFacebookImage("8", lua.GetFunction("onD"), "panelD", null);
+                fb.LoadImageCallBack(missing, new object[] { lua.GetFunction("onD"), "8", "panelD", null });
+                Assert.Equal(new object[] { 1L, "texture is null.", "panelD" }, new[] { Arg(lua, "d", 1), Arg(lua, "d", 2), Arg(lua, "d", 3) });
+            }
+        }
+
+        [Fact]
+        public void PlayGamesSignInCallsLuaOnlyForASignedInUser()
+        {
+            using (new TestEnv())
+            using (LuaState lua = Lua(Record + " onSignIn = record('signin') onSignOut = record('signout')"))
+            {
+                GameServerManager games = GameServerManager.Instance;
+                games.SignIn(lua.GetFunction("onSignIn"));
+                Engine.Frames(2);
+                Assert.Null(lua["calls.signin"]);
+                PlayGamesPlatform.Instance.TestSignIn("g1", "Ann");
+                games.SignIn(lua.GetFunction("onSignIn"));
+                Engine.Frames(2);
+                GameServerManager.UserInfo user = (GameServerManager.UserInfo)Arg(lua, "signin", 2);
+                Assert.Equal(new object[] { 0L, "g1", "Ann" }, new[] { Arg(lua, "signin", 1), user.Identifier, user.Name });
+                Assert.Null(Social.localUser.id);
+                games.SignOut(lua.GetFunction("onSignOut"));
+                Assert.Equal(0L, Arg(lua, "signout", 1));
+            }
+        }
+
+        [Fact]
+        public void CopyToClipboardHandsTheTextToTheActivity()
+        {
+            using (new TestEnv())
+            {
+                Assert.True(ClipboardManager.Instance.CopyToClipboard("hello"));
+                AndroidJavaObject activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
+                KeyValuePair<string, object[]> call = activity.calls[activity.calls.Count - 1];
+                Assert.Equal("copyTextToClipboard", call.Key);
+                Assert.Equal(new object[] { "hello" }, call.Value);
+            }
+        }
+
+        [Fact]
+        public void CaptureRectGivesAWholePixelTextureAtTheEndOfTheFrame()
+        {
+            using (new TestEnv())
+            {
+                var errors = new List<string>();
+                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception || type == LogType.Error) errors.Add(text); };
+                Application.logMessageReceived += log;
+                Texture2D shot = null;
+                CaptureManager.Instance.CaptureRect(new Rect(0, 0, 100.7f, 50.2f), tex => shot = tex);
+                CaptureManager.Instance.CaptureRect(new Rect(0, 0, 10, 10), null);
+                Assert.Null(shot);
+                Engine.Frame();
+                Application.logMessageReceived -= log;
+                Assert.Equal(new[] { 100, 50 }, new[] { shot.width, shot.height });
+                Assert.Empty(errors);
+            }
+        }
     }
 }

@@ -22,6 +22,7 @@ public class GameManager : CTools.Singleton<GameManager>
             return;
         }
         inited = true;
+        CManager.SoundManager.Instance.InitSoundManager();
         LuaManager.Instance.InitStart();
     }
 

@@ -246,7 +246,7 @@ namespace CManager
             if (!audioInfo.isLoop && isAutoRcover)
             {
                 Singleton<TimerTools>.Instance.RemoveAction(ref audioInfo.timerIndex);
-                Singleton<TimerTools>.Instance.AddAction(FinishCallBack, audioInfo.audioSource.clip.length, false, "FinishCallBack", audioInfo, false);
+                audioInfo.timerIndex = Singleton<TimerTools>.Instance.AddAction(FinishCallBack, audioInfo.audioSource.clip.length, false, "FinishCallBack", audioInfo, false);
             }
             return audioInfo.audioSource.clip.length;
         }
@@ -266,7 +266,7 @@ namespace CManager
                     audioInfoDic[i].audioSource.Play();
                     if (!audioInfoDic[i].isLoop && isAutoRcover) {
                         Singleton<TimerTools>.Instance.RemoveAction( ref audioInfoDic[i].timerIndex);
-                        Singleton<TimerTools>.Instance.AddAction(FinishCallBack, audioInfoDic[i].audioSource.clip.length, false, "FinishCallBack", audioInfoDic[i], false);
+                        audioInfoDic[i].timerIndex = Singleton<TimerTools>.Instance.AddAction(FinishCallBack, audioInfoDic[i].audioSource.clip.length, false, "FinishCallBack", audioInfoDic[i], false);
                     }
                     return audioInfoDic[i].audioSource.clip.length;
                 }

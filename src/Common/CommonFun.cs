@@ -13,5 +13,17 @@ namespace Common
             trans.localRotation = Quaternion.identity;
             trans.localScale = Vector3.one;
         }
+
+        /// <summary>
+        /// Puts child under parent; with isNormal its local placement is reset (NormalTransform).
+        /// </summary>
+        public static void SetGameObjectParent(RectTransform parent, RectTransform child, bool isNormal)
+        {
+            child.SetParent(parent);
+            if (isNormal)
+            {
+                NormalTransform(child);
+            }
+        }
     }
 }

@@ -17,16 +17,6 @@ namespace Game.Tests
 {
     public class ResourceTests
     {
-        /// <summary>A fresh data folder and a fresh start of the resource managers (their static maps included).</summary>
-        static TestEnv NewEnv(bool bundles)
-        {
-            TestEnv env = new TestEnv();
-            Global.IS_USEBUNDLES = bundles;
-            ((IDictionary)typeof(SourceManager).GetField("extMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
-            ResourcesManager.Initalize();
-            return env;
-        }
-
         /// <summary>Writes a bundle (a zip of asset files) under the given folder.</summary>
         static void WriteBundle(string folder, string name, params string[] entryAndText)
         {
@@ -44,7 +34,7 @@ namespace Game.Tests
         [Fact]
         public void ResourcesModeLoadsAtOnceAndAfterFramesAndCountsReferences()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("Resources/Prefab/UI/Win.prefab", "");
                 env.Write("Resources/Text/a.txt", "A");
@@ -79,7 +69,7 @@ namespace Game.Tests
         [Fact]
         public void BundleModeLoadsFromPersistentFirstAndForceUnloads()
         {
-            using (TestEnv env = NewEnv(true))
+            using (TestEnv env = TestEnv.NewEnv(true))
             {
                 WriteBundle(Application.streamingAssetsPath, "text.unity3d", "a.txt", "old");
                 WriteBundle(Application.persistentDataPath, "text.unity3d", "a.txt", "new");
@@ -110,7 +100,7 @@ namespace Game.Tests
         [Fact]
         public void LuaLoadsThroughTheWrap()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("Resources/Text/a.txt", "A");
                 env.Write("LuaFramework/Lua/Main.lua", @"function Main()
@@ -148,7 +138,7 @@ namespace Game.Tests
         [Fact]
         public void WindowsByIdAreCachedRecoveredAndUnloaded()
         {
-            using (TestEnv env = NewEnv(true))
+            using (TestEnv env = TestEnv.NewEnv(true))
             {
                 WriteBundle(Application.streamingAssetsPath, "prefab/ui.unity3d", "Win.prefab", "");
                 UIDefine.AddValueToUIPathPool(9001, "Win", "Win", UIDefine.UIDepth.UIPop, false);
@@ -186,7 +176,7 @@ namespace Game.Tests
         [Fact]
         public void ItemsByPathHandOutParkedCopiesFirstAndSurviveUnloadWhileInUse()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             using (LuaState lua = new LuaState())
             {
                 env.Write("Resources/Item/Cell.prefab", "");
@@ -226,7 +216,7 @@ namespace Game.Tests
         [Fact]
         public void LowMemoryCollectsLua()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("LuaFramework/Lua/Main.lua", "function Main() end");
                 LuaManager.Instance.InitStart();
@@ -242,7 +232,7 @@ namespace Game.Tests
         [Fact]
         public void UIManagerOpensAndClosesWindowsById()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("Resources/Prefab/UI/ForceUpdateView.prefab", "");
                 UIManager ui = UIManager.Instance;
@@ -266,7 +256,7 @@ namespace Game.Tests
         [Fact]
         public void PreloadingLoadsTheImportantListAndCachesIt()
         {
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("Resources/Prefab/UI/Pre.prefab", "");
                 env.Write("Resources/Item/Icon.prefab", "");
@@ -295,7 +285,7 @@ namespace Game.Tests
                 Assert.Equal("Spine/Skeleton", shader.name);
                 Assert.Same(shader, SpineShader.SkeletonShader);
             }
-            using (TestEnv env = NewEnv(false))
+            using (TestEnv env = TestEnv.NewEnv(false))
             {
                 env.Write("Resources/Prefab/UI/Pre.prefab", "");
                 PreLoadingManager pm = PreLoadingManager.Instance;

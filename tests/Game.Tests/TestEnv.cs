@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using CManager;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -20,6 +22,19 @@ namespace Game.Tests
             Directory.CreateDirectory(Application.dataPath);
             Directory.CreateDirectory(Application.persistentDataPath);
             Directory.CreateDirectory(Application.temporaryCachePath);
+        }
+
+        /// <summary>
+        /// A fresh env for loads through SourceManager: its static extMap (kept from the last test) is
+        /// cleared so a new SourceManager can fill it again.
+        /// </summary>
+        public static TestEnv NewEnv(bool bundles)
+        {
+            TestEnv env = new TestEnv();
+            Global.IS_USEBUNDLES = bundles;
+            ((IDictionary)typeof(SourceManager).GetField("extMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            ResourcesManager.Initalize();
+            return env;
         }
 
         /// <summary>Writes a file under the data folder and gives its full path.</summary>

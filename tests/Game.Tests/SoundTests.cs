@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+using System.IO;
+using CManager;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class SoundTests
+    {
+        /// <summary>
+        /// Writes Resources/Sounds/name.mp3 of silent MPEG-1 Layer III frames (32 kHz, 32 kbit/s, mono):
+        /// 144 bytes and 36 ms a frame.
+        /// </summary>
+        static void WriteMp3(TestEnv env, string name, int frames)
+        {
+            byte[] data = new byte[144 * frames];
+            for (int i = 0; i < frames; i++)
+            {
+                data[i * 144] = 0xFF; data[i * 144 + 1] = 0xFB; data[i * 144 + 2] = 0x18; data[i * 144 + 3] = 0xC0;
+            }
+            string path = Path.Combine(env.DataPath, "Resources/Sounds/" + name + ".mp3");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, data);
+        }
+
+        /// <summary>Starts the program as the host does; Lua's OnSound keeps what LoadAudio hands back.</summary>
+        static LuaState Start(TestEnv env)
+        {
+            env.Write("LuaFramework/Lua/Main.lua", "function Main() end function OnSound(path, params, entry) seen = path p = params e = entry end");
+            new GameObject("GameManager").AddComponent<GameManager>();
+            Engine.Frames(2);
+            return LuaManager.Instance.GetLuaState();
+        }
+
+        static SoundManager.AudioInfo Load(LuaState lua, string path, bool isBackground)
+        {
+            lua["seen"] = null;
+            SoundManager.Instance.LoadAudio(path, false, isBackground, lua.GetFunction("OnSound"), 7);
+            Assert.True(Engine.RunUntil(() => (string)lua["seen"] == path, 10));
+            return (SoundManager.AudioInfo)lua["e"];
+        }
+
+        [Fact]
+        public void EffectsAndMusicPlayThroughThePool()
+        {
+            using (TestEnv env = TestEnv.NewEnv(false))
+            {
+                WriteMp3(env, "hit", 10);
+                WriteMp3(env, "bg1", 10);
+                WriteMp3(env, "bg2", 10);
+                LuaState lua = Start(env);
+                SoundManager sm = SoundManager.Instance;
+                sm.SetVolume(0.5f, false);
+                sm.SetVolume(0.25f, true);
+                Assert.Equal(-1f, sm.Play("hit", true, false));
+
+                SoundManager.AudioInfo hit = Load(lua, "hit", false);
+                Assert.Equal(new object[] { 7 }, (object[])lua["p"]);
+                Assert.Equal(new object[] { 0.5f, false, 0f }, new object[] { hit.audioSource.volume, hit.audioSource.loop, hit.audioSource.spatialBlend });
+                float length = sm.Play("hit", true, false);
+                Assert.Equal(0.36f, length, 3);
+                Assert.True(sm.IsPlaying("hit"));
+                AudioClip clip = hit.audioSource.clip;
+                float start = Time.time;
+                Assert.True(Engine.RunUntil(() => !hit.isActivity, 30));
+                Assert.False(sm.IsPlaying("hit"));
+                Assert.InRange(Time.time - start, length, length + 0.1f);
+                sm.UnloadAudioAsset("hit");
+                Assert.False(clip);
+
+                SoundManager.AudioInfo bg1 = Load(lua, "bg1", true);
+                Assert.True(sm.IsPlaying("bg1") && bg1.audioSource.loop);
+                Assert.Equal(0.25f, bg1.audioSource.volume);
+                Engine.Frames(20);
+                Assert.True(sm.IsPlaying("bg1"));
+                SoundManager.AudioInfo bg2 = Load(lua, "bg2", true);
+                Assert.False(sm.IsPlaying("bg1") || bg1.isActivity);
+                Assert.True(sm.IsPlaying("bg2"));
+                sm.SetVolume(0.75f, true);
+                Assert.Equal(0.75f, bg2.audioSource.volume);
+                sm.Stop("bg2");
+                Assert.False(sm.IsPlaying("bg2"));
+                sm.Play(bg2, false, false);
+                sm.Stop(bg2);
+                Assert.False(sm.IsPlaying("bg2"));
+                sm.Recover("bg2");
+                Assert.False(bg2.isActivity);
+
+                for (int i = 0; i < 11; i++) Load(lua, "hit", false);
+                Assert.Equal(11, GameObject.Find("soundCathRoot").transform.childCount);
+
+                List<string> errors = new List<string>();
+                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error) errors.Add(text); };
+                Application.logMessageReceived += log;
+                try
+                {
+                    sm.LoadAudio("missing", false, false, null);
+                    Engine.Frames(3);
+                }
+                finally { Application.logMessageReceived -= log; }
+                Assert.Contains(errors, e => e.Contains("LoadAudioCallBack"));
+            }
+        }
+
+        [Fact]
+        public void RecoveredEffectsTimerDoesNotRecoverTheEntrysNextSound()
+        {
+            using (TestEnv env = TestEnv.NewEnv(false))
+            {
+                WriteMp3(env, "hit", 10);
+                WriteMp3(env, "bg", 10);
+                LuaState lua = Start(env);
+                SoundManager.AudioInfo hit = Load(lua, "hit", false);
+                SoundManager.Instance.Play("hit", true, false);
+                SoundManager.Instance.Recover("hit");
+                Assert.Same(hit, Load(lua, "bg", true));
+                Engine.Frames(20);
+                Assert.True(SoundManager.Instance.IsPlaying("bg"));
+            }
+        }
+    }
+}

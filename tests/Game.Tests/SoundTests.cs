@@ -82,7 +82,8 @@ namespace Game.Tests
                 Assert.Equal(0.75f, bg2.audioSource.volume);
                 sm.Stop("bg2");
                 Assert.False(sm.IsPlaying("bg2"));
-                sm.Play(bg2, false, false);
+                Assert.Equal(0.36f, sm.Play(bg2, false, false), 3);
+                Assert.True(sm.IsPlaying("bg2"));
                 sm.Stop(bg2);
                 Assert.False(sm.IsPlaying("bg2"));
                 sm.Recover("bg2");

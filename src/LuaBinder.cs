@@ -11,6 +11,9 @@ public static class LuaBinder
 		GlobalWrap.Register(L);
 		GameManagerWrap.Register(L);
 		AssetUpdaterDownloadInfoWrap.Register(L);
+		HttpHandleWrap.Register(L);
+		ReportManagerWrap.Register(L);
+		ResourcesManagerWrap.Register(L);
 		L.BeginModule("CTools");
 		CTools_Singleton_GameManagerWrap.Register(L);
 		L.EndModule();
@@ -33,6 +36,7 @@ public static class LuaBinder
 		L.BeginModule("Vectrosity");
 		Vectrosity_JoinsWrap.Register(L);
 		Vectrosity_LineTypeWrap.Register(L);
+		Vectrosity_VectorLineWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("SA");
 		L.BeginModule("IOSNative");
@@ -43,6 +47,7 @@ public static class LuaBinder
 		L.EndModule();
 		L.BeginModule("DG");
 		L.BeginModule("Tweening");
+		DG_Tweening_DOTweenPathWrap.Register(L);
 		L.BeginModule("Core");
 		DG_Tweening_Core_ABSSequentiableWrap.Register(L);
 		L.EndModule();

@@ -13,7 +13,7 @@ namespace DG.Tweening
     /// A tween: apply(p) is handed the eased progress, 0 at the start and 1 at the end of one loop;
     /// an Incremental loop n hands n + progress, a Yoyo loop runs it back.
     /// </summary>
-    public partial class Tween
+    public partial class Tween : Core.ABSSequentiable
     {
         public object target;
         public object id;
@@ -40,9 +40,6 @@ namespace DG.Tweening
         }
 
         public bool IsActive() { return !killed; }
-        public bool IsPlaying() { return playing && !killed; }
-        public bool IsComplete() { return loops >= 0 && elapsed >= Total; }
-        public float Elapsed() { return elapsed; }
         float Total { get { return loops < 0 ? float.MaxValue : duration * Math.Max(loops, 1); } }
 
         public void Play()

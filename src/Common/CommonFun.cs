@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace Common
+{
+    public static class CommonFun
+    {
+        /// <summary>
+        /// Resets the local placement: no offset, no rotation, unit scale.
+        /// </summary>
+        public static void NormalTransform(RectTransform trans)
+        {
+            trans.localPosition = Vector3.zero;
+            trans.localRotation = Quaternion.identity;
+            trans.localScale = Vector3.one;
+        }
+
+        /// <summary>
+        /// Puts child under parent; with isNormal its local placement is reset (NormalTransform).
+        /// </summary>
+        public static void SetGameObjectParent(RectTransform parent, RectTransform child, bool isNormal)
+        {
+            child.SetParent(parent);
+            if (isNormal)
+            {
+                NormalTransform(child);
+            }
+        }
+    }
+}

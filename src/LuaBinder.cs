@@ -30,6 +30,9 @@ public static class LuaBinder
 		Data_NetWorkJsonDataStruct_StartServerDtSubWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
+		L.BeginModule("LuaFramework");
+		LuaFramework_LuaBehaviourWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("Vectrosity");
 		Vectrosity_JoinsWrap.Register(L);
 		Vectrosity_LineTypeWrap.Register(L);

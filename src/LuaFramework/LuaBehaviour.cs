@@ -41,6 +41,7 @@ namespace LuaFramework
             }
             fn.PCall();
             fn.EndPCall();
+            fn.Dispose();
         }
 
         public void InitView(object[] args) { CallView("InitView", args); }

@@ -23,7 +23,7 @@ namespace LuaFramework
     /// The component through which a Lua view hears its UI. The view's hooks call the function of
     /// that name in the Lua table named after the view's GameObject, when it has one.
     /// </summary>
-    public class LuaBehaviour : MonoBehaviour
+    public partial class LuaBehaviour : MonoBehaviour
     {
         private Dictionary<GameObject, LongPressInfo> buttons = new Dictionary<GameObject, LongPressInfo>();
 

@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using CManager;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
@@ -53,6 +54,16 @@ end");
                 Assert.Equal("init xy;recover;click;event true;anim;", Got(lua));
                 lua.GetFunction("Run").Call(View("NoTable"), go);
                 Assert.Equal("", Got(lua));
+
+                // a Lua window opened and closed by UIManager
+                Global.IS_USEBUNDLES = false;
+                ResourcesManager.Initalize();
+                env.Write("Resources/Prefab/UI/LoginView.prefab", "");
+                UIDefine.AddValueToUIPathPool(9201, "LoginView", "LoginView", UIDefine.UIDepth.UIPop, false);
+                UIManager.Instance.OpenUI(9201, "p", "q");
+                Assert.True(Engine.RunUntil(() => UIManager.Instance.IsOpenUI(9201), 10));
+                UIManager.Instance.CloseUI(9201);
+                Assert.Equal("init pq;recover;", Got(lua));
             }
         }
 

@@ -17,6 +17,9 @@ public static class LuaBinder
 		L.BeginModule("CTools");
 		CTools_Singleton_GameManagerWrap.Register(L);
 		L.EndModule();
+		L.BeginModule("Common");
+		Common_CommonFunWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("CManager");
 		CManager_UIDefineWrap.Register(L);
 		L.BeginModule("UIDefine");

@@ -124,6 +124,7 @@ return H, debug.traceback
         public LuaState()
         {
             Lua = new KLua(true);
+            Lua.Encoding = System.Text.Encoding.UTF8;
             L = Lua.Handle;
             states[L] = this;
             Lua.NewTable();

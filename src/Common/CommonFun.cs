@@ -42,9 +42,16 @@ namespace Common
             return UtilSet.GetWWWPath(Application.persistentDataPath);
         }
 
-        public static void SetGameObjectParent(RectTransform parent, RectTransform child, bool worldPositionStays)
+        /// <summary>
+        /// Puts child under parent; with isNormal its local placement is reset (NormalTransform).
+        /// </summary>
+        public static void SetGameObjectParent(RectTransform parent, RectTransform child, bool isNormal)
         {
-            child.SetParent(parent, worldPositionStays);
+            child.SetParent(parent);
+            if (isNormal)
+            {
+                NormalTransform(child);
+            }
         }
 
         /// <summary>Distance covered in one frame.</summary>

@@ -144,6 +144,7 @@ namespace Game.Tests
                 c2.localScale = new Vector3(2, 2, 2);
                 RectTransform deep = new GameObject("deep").AddComponent<RectTransform>();
                 deep.SetParent(c2);
+                deep.localPosition = new Vector3(5, 5, 0);
                 GameObject prefab = new GameObject("item");
                 GameObject effect = new GameObject("effect");
                 Renderer renderer = new GameObject("ps").AddComponent<Renderer>();
@@ -158,13 +159,13 @@ namespace Game.Tests
                 uiCam.orthographicSize = 360;
                 RectTransform other = new GameObject("other").AddComponent<RectTransform>();
                 new GameObject("o1").transform.SetParent(other);
-                using (LuaState lua = NewLua("p", p, "c1", c1, "c2", c2, "prefab", prefab, "effect", effect.transform, "mask", mask,
+                using (LuaState lua = NewLua("p", p, "c1", c1, "c2", c2, "deep", deep, "prefab", prefab, "effect", effect.transform, "mask", mask,
                     "panel", panel, "panelT", panel.transform, "cam", cam, "uiCam", uiCam, "other", other.gameObject))
                 {
                     lua.DoString(@"
                         C.SetGameObjectParent(p, c1)
                         C.SetGameObjectParent(p, c2, false)
-                        C.NormalTransform(c2)
+                        C.NormalTransform(deep)
                         clone = C.InStanceGameObject(p, prefab)
                         found = C.GetTransform(p, 'deep')
                         local corners = C.GetWorldCorners(p)
@@ -181,9 +182,11 @@ namespace Game.Tests
                         tween = C.TweenFade(panelT, 1, 0)
                         C.DestroyObjectByParent(other)");
                     Assert.Same(p, c1.parent);
-                    Assert.Equal(new Vector3(-10, 0, 0), c1.localPosition);
+                    Assert.Equal(Vector3.zero, c1.localPosition);
                     Assert.Same(p, c2.parent);
-                    Assert.Equal(Vector3.one, c2.localScale);
+                    Assert.Equal(new Vector3(-10, 0, 0), c2.localPosition);
+                    Assert.Equal(new Vector3(2, 2, 2), c2.localScale);
+                    Assert.Equal(Vector3.zero, deep.localPosition);
                     GameObject clone = (GameObject)lua["clone"];
                     Assert.Equal("item(Clone)", clone.name);
                     Assert.Same(p, clone.transform.parent);

@@ -50,7 +50,11 @@ namespace CManager
                 }
                 ((UIBase)view).InitView(param);
             }
-            // A Lua window (codeCSharp false) gets a LuaFramework.LuaBehaviour: joined by the LuaBehaviour issue.
+            else
+            {
+                go.name = info.uiName;
+                (go.GetComponent<LuaFramework.LuaBehaviour>() ?? go.AddComponent<LuaFramework.LuaBehaviour>()).InitView(param);
+            }
         }
 
         /// <summary>
@@ -68,6 +72,11 @@ namespace CManager
             if (view != null)
             {
                 view.RecoverView();
+            }
+            LuaFramework.LuaBehaviour luaView = go.GetComponent<LuaFramework.LuaBehaviour>();
+            if (luaView != null)
+            {
+                luaView.RecoverView();
             }
             CTools.Singleton<SourceManager>.Instance.RecoverSource(id, Common.CommonEnum.GAME_LOAD_TYPE.UI, ref go);
         }

@@ -174,7 +174,8 @@ namespace Game.Tests
             {
                 try
                 {
-                    Start(env, "function Main() GameManager.Instance:IpAnalysis({ 'nonexistent.invalid', 'localhost' }) end");
+                    // A name past DNS's 255 characters fails before any lookup leaves this machine.
+                    Start(env, "function Main() GameManager.Instance:IpAnalysis({ string.rep('a', 300) .. '.invalid', 'localhost' }) end");
                     Assert.Equal("localhost", AppConst.currDomain);
                     Assert.Contains(System.Net.IPAddress.Parse(AppConst.currIp), System.Net.Dns.GetHostAddresses("localhost"));
                 }

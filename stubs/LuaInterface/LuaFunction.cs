@@ -14,7 +14,7 @@ namespace LuaInterface
 
     public class LuaException : Exception
     {
-        public LuaException(string msg, Exception inner = null) : base(msg, inner) { }
+        public LuaException(string msg) : base(msg) { }
     }
 
     /// <summary>A Lua value held in the registry.</summary>
@@ -26,7 +26,6 @@ namespace LuaInterface
         protected LuaBaseRef(int reference, LuaState state) { this.reference = reference; luaState = state; }
 
         public bool IsAlive { get { return reference > 0 && luaState != null && !luaState.Disposed; } }
-        public LuaState GetLuaState() { return luaState; }
 
         internal void PushRef(IntPtr L)
         {
@@ -54,10 +53,8 @@ namespace LuaInterface
         public object this[int key]
         {
             get { return luaState.Helper("get", this, (long)key)[0]; }
-            set { luaState.Helper("set", this, (long)key, value); }
         }
 
-        public LuaFunction GetLuaFunction(string name) { return this[name] as LuaFunction; }
     }
 
     public class LuaFunction : LuaBaseRef
@@ -115,17 +112,10 @@ namespace LuaInterface
         public double CheckNumber() { return Ret(LuaDLL.luaL_checknumber); }
         public bool CheckBoolean() { return Ret(LuaDLL.luaL_checkboolean); }
         public long CheckLong() { return Ret(LuaDLL.tolua_checkint64); }
-        public ulong CheckULong() { return (ulong)Ret(LuaDLL.tolua_checkint64); }
         public string CheckString() { return Ret(ToLua.CheckString); }
         public T CheckValue<T>() { return Ret((l, p) => (T)ToLua.CheckVar(l, p, typeof(T))); }
         public object CheckObject(Type t) { return Ret((l, p) => ToLua.CheckObject(l, p, t)); }
-        public Vector2 CheckVector2() { return CheckValue<Vector2>(); }
-        public Vector3 CheckVector3() { return CheckValue<Vector3>(); }
-        public Vector4 CheckVector4() { return CheckValue<Vector4>(); }
-        public Quaternion CheckQuaternion() { return CheckValue<Quaternion>(); }
-        public Color CheckColor() { return CheckValue<Color>(); }
         public LuaFunction CheckLuaFunction() { return Ret(ToLua.CheckLuaFunction); }
-        public LuaTable CheckLuaTable() { return CheckValue<LuaTable>(); }
 
         public void Call() { BeginPCall(); PCall(); EndPCall(); }
         public void Call<T1>(T1 a1) { BeginPCall(); Push(a1); PCall(); EndPCall(); }
@@ -133,9 +123,6 @@ namespace LuaInterface
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3) { BeginPCall(); Push(a1); Push(a2); Push(a3); PCall(); EndPCall(); }
         public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4) { BeginPCall(); Push(a1); Push(a2); Push(a3); Push(a4); PCall(); EndPCall(); }
 
-        public R Invoke<R>() { BeginPCall(); PCall(); R r = CheckValue<R>(); EndPCall(); return r; }
-        public R Invoke<T1, R>(T1 a1) { BeginPCall(); Push(a1); PCall(); R r = CheckValue<R>(); EndPCall(); return r; }
-        public R Invoke<T1, T2, R>(T1 a1, T2 a2) { BeginPCall(); Push(a1); Push(a2); PCall(); R r = CheckValue<R>(); EndPCall(); return r; }
 
         /// <summary>Calls with any arguments and gives every result (numbers as double, integers as long).</summary>
         public object[] LazyCall(params object[] args)
@@ -159,14 +146,6 @@ namespace LuaInterface
 
         public LuaDelegate(LuaFunction func) { this.func = func; }
         public LuaDelegate(LuaFunction func, LuaTable self) { this.func = func; this.self = self; }
-
-        public virtual void Dispose()
-        {
-            if (func != null) func.Dispose();
-            if (self != null) self.Dispose();
-            func = null;
-            self = null;
-        }
     }
 
     public static class DelegateTraits<T>

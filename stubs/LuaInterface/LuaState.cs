@@ -221,11 +221,6 @@ return H, debug.traceback
             return this[name] as LuaFunction;
         }
 
-        public LuaTable GetTable(string name)
-        {
-            return this[name] as LuaTable;
-        }
-
         /// <summary>A global (dotted path) as a C# value: numbers as double (long if integral), strings, bools, objects, LuaTable, LuaFunction.</summary>
         public object this[string path]
         {

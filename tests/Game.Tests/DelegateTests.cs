@@ -93,7 +93,7 @@ namespace Game.Tests
             using (var env = new TestEnv())
             {
                 LuaState lua = Start(env, "obj = {base = 10} function obj:add(i) return self.base + i end function obj:put(s) self.text = s end");
-                LuaTable obj = lua.GetTable("obj");
+                LuaTable obj = (LuaTable)lua["obj"];
                 Assert.Equal(12, Make<Comparison<int>>(lua, "obj.add", obj)(2, 0));
                 Make<Action<string>>(lua, "obj.put", obj)("hi");
                 Assert.Equal("hi", lua["obj.text"]);
@@ -134,7 +134,7 @@ namespace Game.Tests
                 LuaState lua = Start(env, "function done(www, param) got = www param0 = param end");
                 object[] param = { "p" };
                 WWWRequest.Instance.Request(server.Url + "hello", Make<WWWRequest.WWWRequestDel>(lua, "done"), param);
-                Assert.True(Engine.RunUntil(() => lua["got"] != null, 300));
+                Assert.True(Engine.RunUntil(() => lua["got"] != null));
                 Assert.Equal("hi", ((WWW)lua["got"]).text);
                 Assert.Same(param, lua["param0"]);
             }

@@ -160,7 +160,7 @@ namespace Game.Tests
                     values = { Vectrosity.Joins.Weld, Vectrosity.LineType.IntToEnum(1), SA.IOSNative.StoreKit.PurchaseState.Restored, CManager.UIDefine.UIDepth.UITips }
                     same = Vectrosity.Joins.Weld == Vectrosity.Joins.IntToEnum(1)
                 end");
-                LuaTable values = lua.GetTable("values");
+                LuaTable values = (LuaTable)lua["values"];
                 Assert.Equal(new object[] { Vectrosity.Joins.Weld, Vectrosity.LineType.Discrete, SA.IOSNative.StoreKit.PurchaseState.Restored, UIDefine.UIDepth.UITips },
                     new object[] { values[1], values[2], values[3], values[4] });
                 Assert.Equal(true, lua["same"]);

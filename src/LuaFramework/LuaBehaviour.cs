@@ -9,13 +9,10 @@ using UnityEngine.UI;
 namespace LuaFramework
 {
     /// <summary>
-    /// What AddClick gives back: the button's GameObject, its Lua function and the listener that
-    /// calls it.
+    /// What AddClick gives back: the listener that calls the Lua function.
     /// </summary>
     public class LongPressInfo
     {
-        public GameObject go;
-        public LuaFunction func;
         public UnityAction action;
     }
 
@@ -23,7 +20,7 @@ namespace LuaFramework
     /// The component through which a Lua view hears its UI. The view's hooks call the function of
     /// that name in the Lua table named after the view's GameObject, when it has one.
     /// </summary>
-    public partial class LuaBehaviour : MonoBehaviour
+    public class LuaBehaviour : MonoBehaviour
     {
         private Dictionary<GameObject, LongPressInfo> buttons = new Dictionary<GameObject, LongPressInfo>();
 
@@ -53,7 +50,7 @@ namespace LuaFramework
         public LongPressInfo AddClick(GameObject go, LuaFunction func)
         {
             RemoveClick(go);
-            LongPressInfo info = new LongPressInfo { go = go, func = func };
+            LongPressInfo info = new LongPressInfo();
             info.action = delegate { func.Call(go); };
             go.GetComponent<Button>().onClick.AddListener(info.action);
             buttons[go] = info;

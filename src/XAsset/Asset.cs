@@ -78,7 +78,5 @@ namespace XAsset
                 return true;
             }
         }
-
-        public override float progress { get { return request == null ? 0f : request.progress; } }
     }
 }

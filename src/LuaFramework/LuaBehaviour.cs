@@ -131,14 +131,14 @@ namespace LuaFramework
 
         /// <summary>
         /// downFunc on press, func after first seconds held and, with loop, again every first2
-        /// seconds while held, upFunc on release.
+        /// seconds while held, upFunc on release; downFunc and upFunc may be nil.
         /// </summary>
         public void AddPress(GameObject go, LuaFunction func, float first, float first2, bool loop, LuaFunction downFunc, LuaFunction upFunc)
         {
             ButtonHandler h = GetHandler(go);
-            h.onDown += delegate { downFunc.Call(go); };
+            if (downFunc != null) h.onDown += delegate { downFunc.Call(go); };
             h.onDown += Hold(go, func, first, first2, loop, () => h.isPressed);
-            h.onUp += delegate { upFunc.Call(go); };
+            if (upFunc != null) h.onUp += delegate { upFunc.Call(go); };
         }
 
         public void AddPointEnter(GameObject go, LuaFunction func, int first)

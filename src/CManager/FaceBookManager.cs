@@ -104,9 +104,9 @@ namespace CManager
             {
                 FB.ActivateApp();
 
-                if (initCallBackFun != null)
+                if (initCallBack != null)
                 {
-                    initCallBackFun.Call();
+                    initCallBack.Call();
                 }
             }
         }
@@ -255,7 +255,7 @@ namespace CManager
             }
             catch (Exception e)
             {
-                Singleton<OutLog>.Instance.LogError(0);
+                Singleton<OutLog>.Instance.LogError(e);
             }
         }
 

@@ -123,7 +123,7 @@ namespace LuaFramework {
             if (AssetConfigHandle.RunModeConfig != null && !string.IsNullOrEmpty(AssetConfigHandle.RunModeConfig.hotHost)) {
                 return AssetConfigHandle.RunModeConfig.hotHost;
             } else {
-                string domain = AppConst.defaultHotDomain[Random.Range(0, AppConst.defaultHotDomain.Length - 1)];
+                string domain = AppConst.defaultHotDomain[Random.Range(0, AppConst.defaultHotDomain.Length)];
                 return domain;
             }
         }

@@ -137,15 +137,15 @@ namespace Game.Tests
         public void FacebookInitsOnceAndLoginHandsOnlyASignedInTokenToLua()
         {
             using (new TestEnv())
-            using (LuaState lua = Lua(Record + @" onInit = record('init') onInfo = record('info')
+            using (LuaState lua = Lua(Record + @" onInit = record('init') onInit2 = record('init2') onInfo = record('info')
                 function onLogin(token) logins = (logins or 0) + 1 seen = token.UserId .. ' ' .. token.TokenString perms = token.Permissions end"))
             {
                 FaceBookManager fb = FaceBookManager.Instance;
                 fb.InitFaceBook(lua.GetFunction("onInit"));
                 Engine.Frames(2);
                 Assert.True(fb.FaceBookIsInit());
-                fb.InitFaceBook(lua.GetFunction("onInit"));
-                Assert.Equal(2L, lua["calls.init"]);
+                fb.InitFaceBook(lua.GetFunction("onInit2"));
+                Assert.Equal(new object[] { 1L, 1L }, new[] { lua["calls.init"], lua["calls.init2"] });
 
                 fb.LoginFaceBook(lua.GetFunction("onLogin"));
                 Engine.Frames(2);
@@ -211,6 +211,13 @@ namespace Game.Tests
                 fb.GetFacebookImage("8", lua.GetFunction("onD"), "panelD", null);
                 fb.LoadImageCallBack(missing, new object[] { lua.GetFunction("onD"), "8", "panelD", null });
                 Assert.Equal(new object[] { 1L, "texture is null.", "panelD" }, new[] { Arg(lua, "d", 1), Arg(lua, "d", 2), Arg(lua, "d", 3) });
+
+                string error = null;
+                Application.LogCallback log = (text, trace, type) => error = text;
+                Application.logMessageReceived += log;
+                fb.GetFacebookImage(null, lua.GetFunction("onD"), "panelD", null);
+                Application.logMessageReceived -= log;
+                Assert.Contains("ArgumentNullException", error);
             }
         }
 

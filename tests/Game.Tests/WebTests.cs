@@ -194,7 +194,9 @@ namespace Game.Tests
                 Global.channel = "ch";
                 Assert.True(Run(AssetConfigHandle.ReadRunModeConfig));
                 Assert.Equal("ch", AssetConfigHandle.RunModeConfig.channel);
-                Assert.Contains(AppConst.GetHotHost(), AppConst.defaultHotDomain);
+                HashSet<string> hosts = new HashSet<string>();
+                for (int i = 0; i < 2000; i++) hosts.Add(AppConst.GetHotHost());
+                Assert.True(hosts.SetEquals(AppConst.defaultHotDomain));
                 Assert.Equal(91, AppConst.GetHotPort());
 
                 ResetAssetConfig();

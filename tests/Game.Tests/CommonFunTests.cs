@@ -14,9 +14,7 @@ namespace Game.Tests
     {
         static LuaState NewLua(params object[] globals)
         {
-            LuaState lua = new LuaState();
-            LuaBinder.Bind(lua);
-            lua.DoString("C = Common.CommonFun function near(a, b) return math.abs(a - b) < 1e-3 end");
+            LuaState lua = TestEnv.Lua("C = Common.CommonFun function near(a, b) return math.abs(a - b) < 1e-3 end");
             for (int i = 0; i < globals.Length; i += 2) lua[(string)globals[i]] = globals[i + 1];
             return lua;
         }
@@ -47,35 +45,25 @@ namespace Game.Tests
         [Fact]
         public void Text()
         {
-            var logs = new List<string>();
-            Application.LogCallback onLog = (text, trace, type) => logs.Add(text);
-            Application.logMessageReceived += onLog;
-            try
+            using (var env = new TestEnv())
+            using (LuaState lua = NewLua("ascii", System.Text.Encoding.ASCII))
             {
-                using (new TestEnv())
-                using (LuaState lua = NewLua("ascii", System.Text.Encoding.ASCII))
-                {
-                    lua.DoString(@"
-                        assert(C.Base64Encode('hé') == 'aMOp' and C.Base64Decode('aMOp') == 'hé')
-                        assert(C.EncodeBase64(ascii, 'abc') == 'YWJj' and C.DecodeBase64(ascii, 'YWJj') == 'abc')
-                        assert(C.StringToMD5('abc') == '900150983cd24fb0d6963f7d28e17f72')
-                        local sha = 'a9993e364706816aba3e25717850c26c9cd0d89d'
-                        assert(C.Hash_SHA_1('abc') == sha and C.Hash_SHA_1('abc', true) == sha:upper() and C.ComputeSHA1('abc') == sha)
-                        assert(C.Asc('A') == '65')
-                        assert(C.Unicode2String('a\\u4e2d') == 'a中')
-                        local s = 'a b&c=中/?'
-                        assert(C.Bianma(s):find('^[%w%%%-_.~]+$') and C.Jiema(C.Bianma(s)) == s)
-                        assert(C.ConvertUTCDateTime(1700000000, 'yyyy-MM-dd HH:mm:ss') == os.date('%Y-%m-%d %H:%M:%S', 1700000000))
-                        obj = C.ToObject('{""a"":[1,2]}')
-                        C.DEBUG_RET(7)");
-                    var json = (JsonData)lua["obj"];
-                    Assert.Equal(2, (int)json["a"][1]);
-                    Assert.Contains(logs, l => l.Contains("7"));
-                }
-            }
-            finally
-            {
-                Application.logMessageReceived -= onLog;
+                lua.DoString(@"
+                    assert(C.Base64Encode('hé') == 'aMOp' and C.Base64Decode('aMOp') == 'hé')
+                    assert(C.EncodeBase64(ascii, 'abc') == 'YWJj' and C.DecodeBase64(ascii, 'YWJj') == 'abc')
+                    assert(C.StringToMD5('abc') == '900150983cd24fb0d6963f7d28e17f72')
+                    local sha = 'a9993e364706816aba3e25717850c26c9cd0d89d'
+                    assert(C.Hash_SHA_1('abc') == sha and C.Hash_SHA_1('abc', true) == sha:upper() and C.ComputeSHA1('abc') == sha)
+                    assert(C.Asc('A') == '65')
+                    assert(C.Unicode2String('a\\u4e2d') == 'a中')
+                    local s = 'a b&c=中/?'
+                    assert(C.Bianma(s):find('^[%w%%%-_.~]+$') and C.Jiema(C.Bianma(s)) == s)
+                    assert(C.ConvertUTCDateTime(1700000000, 'yyyy-MM-dd HH:mm:ss') == os.date('%Y-%m-%d %H:%M:%S', 1700000000))
+                    obj = C.ToObject('{""a"":[1,2]}')
+                    C.DEBUG_RET(7)");
+                var json = (JsonData)lua["obj"];
+                Assert.Equal(2, (int)json["a"][1]);
+                Assert.Contains(env.Logs, l => l.Contains("7"));
             }
         }
 
@@ -273,7 +261,6 @@ namespace Game.Tests
                         assert(not ok and tostring(err):find(pattern), tostring(err))
                     end
                     fails('arguments', C.Base64Encode)
-                    fails('arguments', C.GetIp, 1)
                     fails('number', C.AngleToRadian, 'x')
                     fails('RectTransform', C.NormalTransform, go)
                     fails('Encoding', C.EncodeBase64, 'utf8', 'a')

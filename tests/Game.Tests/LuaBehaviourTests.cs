@@ -14,9 +14,7 @@ namespace Game.Tests
     {
         static LuaState Start(TestEnv env, string lua)
         {
-            env.Write("LuaFramework/Lua/Main.lua", "got = ''\nfunction rec(s) got = got .. s .. ';' end\nfunction Main() end\n" + lua);
-            LuaManager.Instance.InitStart();
-            return LuaManager.Instance.GetLuaState();
+            return env.Start("got = ''\nfunction rec(s) got = got .. s .. ';' end\nfunction Main() end\n" + lua);
         }
 
         static string Got(LuaState lua)
@@ -56,8 +54,6 @@ end");
                 Assert.Equal("", Got(lua));
 
                 // a Lua window opened and closed by UIManager
-                Global.IS_USEBUNDLES = false;
-                ResourcesManager.Initalize();
                 env.Write("Resources/Prefab/UI/LoginView.prefab", "");
                 UIDefine.AddValueToUIPathPool(9201, "LoginView", "LoginView", UIDefine.UIDepth.UIPop, false);
                 UIManager.Instance.OpenUI(9201, "p", "q");

@@ -34,7 +34,7 @@ namespace Game.Tests
         [Fact]
         public void ResourcesModeLoadsAtOnceAndAfterFramesAndCountsReferences()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("Resources/Prefab/UI/Win.prefab", "");
                 env.Write("Resources/Text/a.txt", "A");
@@ -69,7 +69,7 @@ namespace Game.Tests
         [Fact]
         public void BundleModeLoadsFromPersistentFirstAndForceUnloads()
         {
-            using (TestEnv env = TestEnv.NewEnv(true))
+            using (TestEnv env = new TestEnv(true))
             {
                 WriteBundle(Application.streamingAssetsPath, "text.unity3d", "a.txt", "old");
                 WriteBundle(Application.persistentDataPath, "text.unity3d", "a.txt", "new");
@@ -100,7 +100,7 @@ namespace Game.Tests
         [Fact]
         public void LuaLoadsThroughTheWrap()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("Resources/Text/a.txt", "A");
                 env.Write("LuaFramework/Lua/Main.lua", @"function Main()
@@ -128,17 +128,10 @@ namespace Game.Tests
             return win;
         }
 
-        static List<string> CaptureErrors()
-        {
-            List<string> errors = new List<string>();
-            Application.logMessageReceived += (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
-            return errors;
-        }
-
         [Fact]
         public void WindowsByIdAreCachedRecoveredAndUnloaded()
         {
-            using (TestEnv env = TestEnv.NewEnv(true))
+            using (TestEnv env = new TestEnv(true))
             {
                 WriteBundle(Application.streamingAssetsPath, "prefab/ui.unity3d", "Win.prefab", "");
                 UIDefine.AddValueToUIPathPool(9001, "Win", "Win", UIDefine.UIDepth.UIPop, false);
@@ -164,19 +157,18 @@ namespace Game.Tests
                     Assert.True(prefab == null);
                 }
 
-                List<string> errors = CaptureErrors();
                 bool called = false;
                 SourceManager.Instance.LoadSource<GameObject>(424242, CommonEnum.GAME_LOAD_TYPE.UI, (go, arr) => called = true, false);
                 Engine.Frames(3);
                 Assert.False(called);
-                Assert.Contains(errors, e => e.Contains("424242"));
+                Assert.Contains(env.Errors, e => e.Contains("424242"));
             }
         }
 
         [Fact]
         public void ItemsByPathHandOutParkedCopiesFirstAndSurviveUnloadWhileInUse()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             using (LuaState lua = new LuaState())
             {
                 env.Write("Resources/Item/Cell.prefab", "");
@@ -216,7 +208,7 @@ namespace Game.Tests
         [Fact]
         public void LowMemoryCollectsLua()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("LuaFramework/Lua/Main.lua", "function Main() end");
                 LuaManager.Instance.InitStart();
@@ -232,7 +224,7 @@ namespace Game.Tests
         [Fact]
         public void UIManagerOpensAndClosesWindowsById()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("Resources/Prefab/UI/ForceUpdateView.prefab", "");
                 UIManager ui = UIManager.Instance;
@@ -256,7 +248,7 @@ namespace Game.Tests
         [Fact]
         public void PreloadingLoadsTheImportantListAndCachesIt()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("Resources/Prefab/UI/Pre.prefab", "");
                 env.Write("Resources/Item/Icon.prefab", "");
@@ -266,9 +258,8 @@ namespace Game.Tests
                 bool called = false;
                 pm.InitPreLoadingManager(() => called = true);
                 Assert.True(called);
-                List<string> errors = CaptureErrors();
                 pm.InitPreLoadingManager(() => { throw new InvalidOperationException("bad callback"); });
-                Assert.Contains(errors, e => e.Contains("bad callback"));
+                Assert.Contains(env.Errors, e => e.Contains("bad callback"));
 
                 pm.AddInfoToPreLoadDic(CommonEnum.PRELOADING_TYPE.UI, "Prefab/UI/Pre", 9101);
                 pm.AddInfoToPreLoadDic(CommonEnum.PRELOADING_TYPE.UI_ICON, "Item/Icon", 0);
@@ -285,7 +276,7 @@ namespace Game.Tests
                 Assert.Equal("Spine/Skeleton", shader.name);
                 Assert.Same(shader, SpineShader.SkeletonShader);
             }
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 env.Write("Resources/Prefab/UI/Pre.prefab", "");
                 PreLoadingManager pm = PreLoadingManager.Instance;

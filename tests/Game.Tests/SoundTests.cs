@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using CManager;
 using LuaInterface;
@@ -25,14 +24,8 @@ namespace Game.Tests
             File.WriteAllBytes(path, data);
         }
 
-        /// <summary>Starts the program as the host does; Lua's OnSound keeps what LoadAudio hands back.</summary>
-        static LuaState Start(TestEnv env)
-        {
-            env.Write("LuaFramework/Lua/Main.lua", "function Main() end function OnSound(path, params, entry) seen = path p = params e = entry end");
-            new GameObject("GameManager").AddComponent<GameManager>();
-            Engine.Frames(2);
-            return LuaManager.Instance.GetLuaState();
-        }
+        /// <summary>Lua's OnSound keeps what LoadAudio hands back.</summary>
+        const string Main = "function Main() end function OnSound(path, params, entry) seen = path p = params e = entry end";
 
         static SoundManager.AudioInfo Load(LuaState lua, string path, bool isBackground)
         {
@@ -45,12 +38,12 @@ namespace Game.Tests
         [Fact]
         public void EffectsAndMusicPlayThroughThePool()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 WriteMp3(env, "hit", 10);
                 WriteMp3(env, "bg1", 10);
                 WriteMp3(env, "bg2", 10);
-                LuaState lua = Start(env);
+                LuaState lua = env.Start(Main);
                 SoundManager sm = SoundManager.Instance;
                 sm.SetVolume(0.5f, false);
                 sm.SetVolume(0.25f, true);
@@ -92,27 +85,20 @@ namespace Game.Tests
                 for (int i = 0; i < 11; i++) Load(lua, "hit", false);
                 Assert.Equal(11, GameObject.Find("soundCathRoot").transform.childCount);
 
-                List<string> errors = new List<string>();
-                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error) errors.Add(text); };
-                Application.logMessageReceived += log;
-                try
-                {
-                    sm.LoadAudio("missing", false, false, null);
-                    Engine.Frames(3);
-                }
-                finally { Application.logMessageReceived -= log; }
-                Assert.Contains(errors, e => e.Contains("LoadAudioCallBack"));
+                sm.LoadAudio("missing", false, false, null);
+                Engine.Frames(3);
+                Assert.Contains(env.Errors, e => e.Contains("LoadAudioCallBack"));
             }
         }
 
         [Fact]
         public void RecoveredEffectsTimerDoesNotRecoverTheEntrysNextSound()
         {
-            using (TestEnv env = TestEnv.NewEnv(false))
+            using (TestEnv env = new TestEnv())
             {
                 WriteMp3(env, "hit", 10);
                 WriteMp3(env, "bg", 10);
-                LuaState lua = Start(env);
+                LuaState lua = env.Start(Main);
                 SoundManager.AudioInfo hit = Load(lua, "hit", false);
                 SoundManager.Instance.Play("hit", true, false);
                 SoundManager.Instance.Recover("hit");

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using CManager;
 using Facebook.Unity;
 using GooglePlayGames;
@@ -15,15 +12,6 @@ namespace Game.Tests
 {
     public class StoreTests
     {
-        /// <summary>A Lua state with the project's bindings that has run the chunk.</summary>
-        static LuaState Lua(string chunk)
-        {
-            LuaState lua = new LuaState();
-            LuaBinder.Bind(lua);
-            lua.DoString(chunk);
-            return lua;
-        }
-
         /// <summary>Callbacks that count their calls and keep the last arguments in globals.</summary>
         const string Record = @"calls = {}
             function record(name) return function(...) calls[name] = (calls[name] or 0) + 1 _G[name] = {...} end end";
@@ -36,12 +24,9 @@ namespace Game.Tests
         [Fact]
         public void AndroidPurchaseAnswersUnpaidUnlessTheStoreHoldsTheTestsPurchase()
         {
-            using (new TestEnv())
-            using (LuaState lua = Lua(Record + " onQuery = record('query') onProduct = record('product') onConsume = record('consume')"))
+            using (var env = new TestEnv())
+            using (LuaState lua = TestEnv.Lua(Record + " onQuery = record('query') onProduct = record('product') onConsume = record('consume')"))
             {
-                var logs = new List<string>();
-                Application.LogCallback log = (text, trace, type) => logs.Add(text);
-                Application.logMessageReceived += log;
                 StoreKitInterface store = StoreKitManager.Instance;
                 store.AddQueryInventoryEvent(lua.GetFunction("onQuery"));
                 store.AddProductEvent(lua.GetFunction("onProduct"));
@@ -51,11 +36,10 @@ namespace Game.Tests
                 store.InitStoreKit("key");
                 store.InitStoreKit("key");
                 Engine.Frames(3);
-                Application.logMessageReceived -= log;
                 Assert.Equal(1L, lua["calls.query"]);
                 Assert.Equal(0L, Arg(lua, "query", 1));
                 Assert.Empty((string[])Arg(lua, "query", 2));
-                Assert.Contains("queryInventorySucceededEvent. total purchases: 0, total skus: 1", logs);
+                Assert.Contains("queryInventorySucceededEvent. total purchases: 0, total skus: 1", env.Logs);
 
                 store.BuyProduct("gem", "player1");
                 store.FinishTransaction("gem");
@@ -88,12 +72,10 @@ namespace Game.Tests
         [Fact]
         public void DesktopStoreOnlyLogsAndIosResultsReachLuaFromTheNativeSide()
         {
-            using (new TestEnv())
-            using (LuaState lua = Lua(Record + " onProduct = record('product') onRestore = record('restore') onList = record('list') onProvide = record('provide')"))
+            using (var env = new TestEnv())
+            using (LuaState lua = TestEnv.Lua(Record + " onProduct = record('product') onRestore = record('restore') onList = record('list') onProvide = record('provide')"))
             {
-                var logs = new List<string>();
-                Application.LogCallback log = (text, trace, type) => logs.Add(text);
-                Application.logMessageReceived += log;
+                env.Logs.Clear();
                 StoreKitInterface pc = PCStoreKitManager.Instance;
                 pc.AddRestoreEvent(lua.GetFunction("onProduct"));
                 pc.AddProductEvent(lua.GetFunction("onProduct"));
@@ -105,10 +87,9 @@ namespace Game.Tests
                 pc.BuyProduct("gem", "p1");
                 pc.FinishTransaction("gem");
                 pc.ConsumeProducts(new[] { "gem" });
-                Application.logMessageReceived -= log;
                 Assert.False(pc.InAppPurchaseEnabled());
-                Assert.Equal(10, logs.Count);
-                Assert.Contains("BuyProduct: productId = gem, playerId = p1", logs);
+                Assert.Equal(10, env.Logs.Count);
+                Assert.Contains("BuyProduct: productId = gem, playerId = p1", env.Logs);
 
                 IphoneStoreKitManager ios = IphoneStoreKitManager.Instance;
                 ios.AddProductEvent(lua.GetFunction("onProduct"));
@@ -137,7 +118,7 @@ namespace Game.Tests
         public void FacebookInitsOnceAndLoginHandsOnlyASignedInTokenToLua()
         {
             using (new TestEnv())
-            using (LuaState lua = Lua(Record + @" onInit = record('init') onInfo = record('info')
+            using (LuaState lua = TestEnv.Lua(Record + @" onInit = record('init') onInfo = record('info')
                 function onLogin(token) logins = (logins or 0) + 1 seen = token.UserId .. ' ' .. token.TokenString perms = token.Permissions end"))
             {
                 FaceBookManager fb = FaceBookManager.Instance;
@@ -165,38 +146,24 @@ namespace Game.Tests
 
         static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAMAAAACCAYAAACddGYaAAAAEUlEQVR4nGM4wcX1H4YZkDkAjuULI1pZ8ZAAAAAASUVORK5CYII=");
 
-        /// <summary>A finished GET from a server on 127.0.0.1 that answers /pic with a 3x2 PNG and anything else with 404.</summary>
-        static UnityWebRequest LoopbackGet(string path)
+        /// <summary>A finished GET of the path from the server.</summary>
+        static UnityWebRequest Get(LoopbackServer server, string path)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            using (HttpListener listener = new HttpListener())
-            {
-                listener.Prefixes.Add(url);
-                listener.Start();
-                ThreadPool.QueueUserWorkItem(_ =>
-                {
-                    HttpListenerContext c = listener.GetContext();
-                    c.Response.StatusCode = c.Request.Url.AbsolutePath == "/pic" ? 200 : 404;
-                    if (c.Response.StatusCode == 200) c.Response.OutputStream.Write(Png, 0, Png.Length);
-                    c.Response.Close();
-                });
-                UnityWebRequest www = UnityWebRequest.Get(url + path);
-                www.Send();
-                Assert.True(Engine.RunUntil(() => www.isDone));
-                return www;
-            }
+            UnityWebRequest www = UnityWebRequest.Get(server.Url + path);
+            www.Send();
+            Assert.True(Engine.RunUntil(() => www.isDone));
+            return www;
         }
 
         [Fact]
         public void FacebookImagesAreCachedAndEveryWaiterAnswered()
         {
             using (new TestEnv())
-            using (LuaState lua = Lua(Record + " onA = record('a') onB = record('b') onC = record('c') onD = record('d')"))
+            using (LoopbackServer server = new LoopbackServer())
+            using (LuaState lua = TestEnv.Lua(Record + " onA = record('a') onB = record('b') onC = record('c') onD = record('d')"))
             {
-                UnityWebRequest ok = LoopbackGet("pic"), missing = LoopbackGet("nothing");
+                server.Answers["/pic"] = System.Text.Encoding.Latin1.GetString(Png);
+                UnityWebRequest ok = Get(server, "pic"), missing = Get(server, "nothing");
                 // No frame runs after the first GetFacebookImage, so the queued request to the real host is never sent.
                 FaceBookManager fb = FaceBookManager.Instance;
                 fb.GetFacebookImage("7", lua.GetFunction("onA"), "panelA", null);
@@ -218,7 +185,7 @@ namespace Game.Tests
         public void PlayGamesSignInCallsLuaOnlyForASignedInUser()
         {
             using (new TestEnv())
-            using (LuaState lua = Lua(Record + " onSignIn = record('signin') onSignOut = record('signout')"))
+            using (LuaState lua = TestEnv.Lua(Record + " onSignIn = record('signin') onSignOut = record('signout')"))
             {
                 GameServerManager games = GameServerManager.Instance;
                 games.SignIn(lua.GetFunction("onSignIn"));
@@ -251,19 +218,15 @@ namespace Game.Tests
         [Fact]
         public void CaptureRectGivesAWholePixelTextureAtTheEndOfTheFrame()
         {
-            using (new TestEnv())
+            using (var env = new TestEnv())
             {
-                var errors = new List<string>();
-                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception || type == LogType.Error) errors.Add(text); };
-                Application.logMessageReceived += log;
                 Texture2D shot = null;
                 CaptureManager.Instance.CaptureRect(new Rect(0, 0, 100.7f, 50.2f), tex => shot = tex);
                 CaptureManager.Instance.CaptureRect(new Rect(0, 0, 10, 10), null);
                 Assert.Null(shot);
                 Engine.Frame();
-                Application.logMessageReceived -= log;
                 Assert.Equal(new[] { 100, 50 }, new[] { shot.width, shot.height });
-                Assert.Empty(errors);
+                Assert.Empty(env.Errors);
             }
         }
     }

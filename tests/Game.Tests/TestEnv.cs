@@ -1,20 +1,28 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using CManager;
+using LuaInterface;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Game.Tests
 {
-    /// <summary>A fresh scene and a data folder of the test's own, as a new start of the program would have.</summary>
+    /// <summary>A fresh scene, assets and data folder of the test's own, as a new start of the program would have.</summary>
     public class TestEnv : IDisposable
     {
         public readonly string Root;
+        /// <summary>Every line logged while the env lives, and the errors and exceptions among them.</summary>
+        public readonly List<string> Logs = new List<string>(), Errors = new List<string>();
         public string DataPath { get { return Application.dataPath; } }
 
-        public TestEnv()
+        /// <summary>
+        /// SourceManager's static extMap (kept from the last test) is cleared so a new SourceManager can
+        /// fill it again; assets load from bundles when bundles is set, else from Resources.
+        /// </summary>
+        public TestEnv(bool bundles = false)
         {
             Engine.Reset();
             Root = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
@@ -22,19 +30,19 @@ namespace Game.Tests
             Directory.CreateDirectory(Application.dataPath);
             Directory.CreateDirectory(Application.persistentDataPath);
             Directory.CreateDirectory(Application.temporaryCachePath);
+            ((IDictionary)typeof(SourceManager).GetField("extMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            Global.IS_USEBUNDLES = bundles;
+            ResourcesManager.Initalize();
+            Application.logMessageReceived += OnLog;
         }
 
-        /// <summary>
-        /// A fresh env for loads through SourceManager: its static extMap (kept from the last test) is
-        /// cleared so a new SourceManager can fill it again.
-        /// </summary>
-        public static TestEnv NewEnv(bool bundles)
+        void OnLog(string text, string trace, LogType type)
         {
-            TestEnv env = new TestEnv();
-            Global.IS_USEBUNDLES = bundles;
-            ((IDictionary)typeof(SourceManager).GetField("extMap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
-            ResourcesManager.Initalize();
-            return env;
+            lock (Logs)
+            {
+                Logs.Add(text);
+                if (type == LogType.Error || type == LogType.Exception) Errors.Add(text);
+            }
         }
 
         /// <summary>Writes a file under the data folder and gives its full path.</summary>
@@ -46,8 +54,27 @@ namespace Game.Tests
             return path;
         }
 
+        /// <summary>Writes Main.lua into the data folder and starts the program as the host does.</summary>
+        public LuaState Start(string main)
+        {
+            Write("LuaFramework/Lua/Main.lua", main);
+            new GameObject("GameManager").AddComponent<GameManager>();
+            Engine.Frames(2);
+            return LuaManager.Instance.GetLuaState();
+        }
+
+        /// <summary>A Lua state with the project's bindings that has run the chunk.</summary>
+        public static LuaState Lua(string chunk = "")
+        {
+            LuaState lua = new LuaState();
+            LuaBinder.Bind(lua);
+            lua.DoString(chunk);
+            return lua;
+        }
+
         public void Dispose()
         {
+            Application.logMessageReceived -= OnLog;
             Engine.Reset();
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }

@@ -14,13 +14,10 @@ namespace Game.Tests
     {
         static LuaState NewLua()
         {
-            LuaState lua = new LuaState();
-            LuaBinder.Bind(lua);
-            lua.DoString(@"
+            return TestEnv.Lua(@"
                 function set(o, k, v) o[k] = v; local r = o[k]; o[k] = r end
                 function get(o, k) return o[k] end
                 function call(o, m, ...) return o[m](o, ...) end");
-            return lua;
         }
 
         static object Member(object o, string name)

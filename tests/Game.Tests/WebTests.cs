@@ -13,7 +13,10 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>An HTTP server on 127.0.0.1 at a free port: answers by path and records each request.</summary>
+    /// <summary>
+    /// An HTTP server on 127.0.0.1 at a free port: answers by path (each char of the answer one byte)
+    /// and records each request.
+    /// </summary>
     public class LoopbackServer : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
@@ -53,7 +56,7 @@ namespace Game.Tests
             string answer;
             lock (Answers) Answers.TryGetValue(path, out answer);
             c.Response.StatusCode = answer == null ? 404 : 200;
-            byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "missing");
+            byte[] bytes = Encoding.Latin1.GetBytes(answer ?? "missing");
             c.Response.OutputStream.Write(bytes, 0, bytes.Length);
             c.Response.Close();
         }
@@ -213,7 +216,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RequestQueueGetsBodiesBundlesAndTimeouts()
+        public void RequestQueueGetsBodiesBundlesAndTimeoutsAndLogsThrowingCallbacks()
         {
             using (TestEnv env = new TestEnv())
             using (LoopbackServer server = new LoopbackServer())
@@ -246,25 +249,14 @@ namespace Game.Tests
                 WWWRequest.Instance.RequestUnityWebRequest(server.Url + "a", take, false, 0.5f);
                 Assert.True(Engine.RunUntil(() => calls == 2));
                 Assert.Null(answered);
-            }
-        }
 
-        [Fact]
-        public void ThrowingCallbackIsLoggedAndFiresOnce()
-        {
-            using (TestEnv env = new TestEnv())
-            using (LoopbackServer server = new LoopbackServer())
-            {
-                List<string> errors = new List<string>();
-                Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception || type == LogType.Error) errors.Add(text); };
-                Application.logMessageReceived += log;
-                int calls = 0;
-                WWWRequest.Instance.Request(server.Url + "x", (www, param) => { calls++; throw new InvalidOperationException("boom"); });
-                Assert.True(Engine.RunUntil(() => calls == 1));
+                server.DelayMs = 0;
+                int throws = 0;
+                WWWRequest.Instance.Request(server.Url + "x", (www, param) => { throws++; throw new InvalidOperationException("boom"); });
+                Assert.True(Engine.RunUntil(() => throws == 1));
                 Engine.Frames(10);
-                Application.logMessageReceived -= log;
-                Assert.Equal(1, calls);
-                Assert.Contains(errors, e => e.Contains("boom"));
+                Assert.Equal(1, throws);
+                Assert.Contains(env.Errors, e => e.Contains("boom"));
             }
         }
 
@@ -279,19 +271,12 @@ namespace Game.Tests
             return condition();
         }
 
-        static LuaState StartLua()
-        {
-            LuaState lua = new LuaState();
-            LuaBinder.Bind(lua);
-            return lua;
-        }
-
         [Fact]
         public void LuaRequestsPostFormsAndAreRemovable()
         {
             using (TestEnv env = new TestEnv())
             using (LoopbackServer server = new LoopbackServer())
-            using (LuaState lua = StartLua())
+            using (LuaState lua = TestEnv.Lua())
             {
                 server.Answers["/post"] = "ok";
                 lua.DoString("calls = 0 function done(www, param) calls = calls + 1 gotWWW = www ~= nil end");
@@ -319,7 +304,7 @@ namespace Game.Tests
         {
             using (TestEnv env = new TestEnv())
             using (LoopbackServer server = new LoopbackServer())
-            using (LuaState lua = StartLua())
+            using (LuaState lua = TestEnv.Lua())
             {
                 server.Answers["/echo"] = "pong";
                 lua.DoString(@"
@@ -349,7 +334,7 @@ namespace Game.Tests
         {
             using (TestEnv env = new TestEnv())
             using (LoopbackServer server = new LoopbackServer())
-            using (LuaState lua = StartLua())
+            using (LuaState lua = TestEnv.Lua())
             {
                 server.Answers["/report"] = "thanks";
                 lua.DoString(@"

@@ -91,8 +91,10 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void RecoveredEffectsTimerDoesNotRecoverTheEntrysNextSound()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RecoveredEffectsTimerDoesNotRecoverTheEntrysNextSound(bool byEntry)
         {
             using (TestEnv env = new TestEnv())
             {
@@ -100,7 +102,8 @@ namespace Game.Tests
                 WriteMp3(env, "bg", 10);
                 LuaState lua = env.Start(Main);
                 SoundManager.AudioInfo hit = Load(lua, "hit", false);
-                SoundManager.Instance.Play("hit", true, false);
+                if (byEntry) SoundManager.Instance.Play(hit, true, false);
+                else SoundManager.Instance.Play("hit", true, false);
                 SoundManager.Instance.Recover("hit");
                 Assert.Same(hit, Load(lua, "bg", true));
                 Engine.Frames(20);

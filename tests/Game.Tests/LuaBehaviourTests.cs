@@ -14,9 +14,7 @@ namespace Game.Tests
     {
         static LuaState Start(TestEnv env, string lua)
         {
-            env.Write("LuaFramework/Lua/Main.lua", "got = ''\nfunction rec(s) got = got .. s .. ';' end\nfunction Main() end\n" + lua);
-            LuaManager.Instance.InitStart();
-            return LuaManager.Instance.GetLuaState();
+            return env.Start("got = ''\nfunction rec(s) got = got .. s .. ';' end\nfunction Main() end\n" + lua);
         }
 
         static string Got(LuaState lua)

@@ -36,7 +36,7 @@ namespace Game.Tests
         [Fact]
         public void ViewHooksCallTheTableNamedAfterTheGameObject()
         {
-            using (var env = new TestEnv())
+            using (var env = TestEnv.NewEnv(false))
             {
                 LuaState lua = Start(env, @"
 LoginView = {}
@@ -56,8 +56,6 @@ end");
                 Assert.Equal("", Got(lua));
 
                 // a Lua window opened and closed by UIManager
-                Global.IS_USEBUNDLES = false;
-                ResourcesManager.Initalize();
                 env.Write("Resources/Prefab/UI/LoginView.prefab", "");
                 UIDefine.AddValueToUIPathPool(9201, "LoginView", "LoginView", UIDefine.UIDepth.UIPop, false);
                 UIManager.Instance.OpenUI(9201, "p", "q");

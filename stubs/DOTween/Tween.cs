@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum Ease { Unset, Linear, InQuad, OutQuad, InOutQuad }
+    public enum Ease { Linear, InQuad, OutQuad, InOutQuad }
 
     public enum LoopType { Restart, Yoyo, Incremental }
 

@@ -9,13 +9,12 @@ namespace Facebook.Unity
 
     public delegate void FacebookDelegate<T>(T result) where T : IResult;
 
-    public enum HttpMethod { GET, POST, DELETE }
+    public enum HttpMethod { GET }
 
     public interface IResult
     {
         string Error { get; }
         string RawResult { get; }
-        bool Cancelled { get; }
     }
 
     public interface IAppLinkResult : IResult
@@ -27,7 +26,6 @@ namespace Facebook.Unity
 
     public interface ILoginResult : IResult
     {
-        AccessToken AccessToken { get; }
     }
 
     public interface IGraphResult : IResult
@@ -38,11 +36,9 @@ namespace Facebook.Unity
     {
         public string Error { get; set; }
         public string RawResult { get; set; }
-        public bool Cancelled { get; set; }
         public string Url { get; set; }
         public string Ref { get; set; }
         public string TargetUrl { get; set; }
-        public AccessToken AccessToken { get; set; }
     }
 
     public static class FB
@@ -74,7 +70,7 @@ namespace Facebook.Unity
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
         {
-            Answer(callback, new Result { Cancelled = !IsLoggedIn, AccessToken = AccessToken.CurrentAccessToken, RawResult = IsLoggedIn ? "{}" : "{\"cancelled\":true}" });
+            Answer(callback, new Result { RawResult = IsLoggedIn ? "{}" : "{\"cancelled\":true}" });
         }
 
         public static void LogOut()
@@ -98,7 +94,7 @@ namespace Facebook.Unity
             /// <summary>No invite dialog here: the invite ends cancelled.</summary>
             public static void AppInvite(Uri appLinkUrl, Uri previewImageUrl = null, FacebookDelegate<IResult> callback = null)
             {
-                Answer(callback, new Result { Cancelled = true, RawResult = "{\"cancelled\":true}" });
+                Answer(callback, new Result { RawResult = "{\"cancelled\":true}" });
             }
         }
     }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using StbImageSharp;
 
 namespace UnityEngine
 {
@@ -12,11 +11,9 @@ namespace UnityEngine
     {
         readonly byte[] data;
 
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes) { data = bytes; }
 
         public string text { get { return Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
     }
 
     public partial class Texture : Object
@@ -39,10 +36,7 @@ namespace UnityEngine
 
         internal Texture2D(byte[] encoded)
         {
-            ImageResult image = ImageResult.FromMemory(encoded, ColorComponents.RedGreenBlueAlpha);
-            width = image.Width;
-            height = image.Height;
-            rgba = image.Data;
+            LoadImage(encoded);
         }
     }
 

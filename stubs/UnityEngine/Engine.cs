@@ -260,26 +260,20 @@ namespace UnityEngine
 
     public static partial class Time
     {
-        public static float timeScale = 1f;
         public static float time { get; private set; }
-        public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time; } }
+        public static float deltaTime { get { return Engine.FrameTime; } }
+        public static float realtimeSinceStartup { get { return time; } }
         public static float fixedDeltaTime = 0.02f;
         public static int frameCount { get; private set; }
 
         internal static void Advance()
         {
             frameCount++;
-            deltaTime = Engine.FrameTime * timeScale;
             time += deltaTime;
-            unscaledTime += Engine.FrameTime;
         }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Warning, Log, Exception }
 
     public static partial class Debug
     {
@@ -289,18 +283,12 @@ namespace UnityEngine
             Application.Raise(text, trace, type);
         }
         public static void Log(object message) { Write(LogType.Log, Convert.ToString(message), ""); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Write(LogType.Warning, Convert.ToString(message), ""); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, Convert.ToString(message), ""); }
-        public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace ?? ""); }
     }
 
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
+    public enum RuntimePlatform { LinuxPlayer = 13 }
 
     public static partial class Application
     {
@@ -323,11 +311,6 @@ namespace UnityEngine
         public static string temporaryCachePath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-standin", "Cache");
         public static string streamingAssetsPath { get { return Path.Combine(data, "StreamingAssets"); } }
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-        public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static string version = "1.0.0";
-        public static int targetFrameRate = -1;
 
         public static event LogCallback logMessageReceived;
         public static event LowMemoryCallback lowMemory;

@@ -20,8 +20,6 @@ namespace UnityEngine
     {
         public virtual bool isDone { get; protected internal set; }
         public virtual float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation = true;
-        public int priority;
     }
 
     public abstract class CustomYieldInstruction : IEnumerator
@@ -66,14 +64,8 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, e, methodName);
         }
         public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.methodName == methodName); }
-        public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.routine == routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
         public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
-
-        public void Invoke(string methodName, float time)
-        {
-            Engine.Delay(time, () => { if (this) GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null); });
-        }
 
         internal override Component CopyComponent()
         {
@@ -81,7 +73,5 @@ namespace UnityEngine
             m.awoken = false; m.started = false;
             return m;
         }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -36,15 +36,11 @@ namespace UnityEngine
             Store(values);
         }
 
-        public static bool HasKey(string key) { return Load().ContainsKey(key); }
-
         public static void DeleteKey(string key)
         {
             Dictionary<string, string> values = Load();
             if (values.Remove(key)) Store(values);
         }
-
-        public static void DeleteAll() { Store(new Dictionary<string, string>()); }
 
         /// <summary>Every change is written at once, so there is nothing left to save.</summary>
         public static void Save() { }

@@ -4,24 +4,18 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class Selectable : MonoBehaviour
-    {
-        public bool interactable = true;
-        public bool IsInteractable() { return interactable && isActiveAndEnabled; }
-    }
-
-    public class Button : Selectable, IPointerClickHandler
+    public class Button : MonoBehaviour, IPointerClickHandler
     {
         public class ButtonClickedEvent : UnityEvent { }
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (IsInteractable()) onClick.Invoke();
+            if (isActiveAndEnabled) onClick.Invoke();
         }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler
+    public class Toggle : MonoBehaviour, IPointerClickHandler
     {
         public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
@@ -40,16 +34,14 @@ namespace UnityEngine.UI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (IsInteractable()) isOn = !isOn;
+            if (isActiveAndEnabled) isOn = !isOn;
         }
     }
 
-    public class Slider : Selectable
+    public class Slider : MonoBehaviour
     {
         public class SliderEvent : UnityEvent<float> { }
         public SliderEvent onValueChanged = new SliderEvent();
-        public float minValue = 0f;
-        public float maxValue = 1f;
         float m_Value;
 
         public float value
@@ -57,7 +49,7 @@ namespace UnityEngine.UI
             get { return m_Value; }
             set
             {
-                float v = Mathf.Clamp(value, minValue, maxValue);
+                float v = Mathf.Clamp01(value);
                 if (m_Value == v) return;
                 m_Value = v;
                 onValueChanged.Invoke(v);
@@ -65,7 +57,7 @@ namespace UnityEngine.UI
         }
     }
 
-    public class InputField : Selectable
+    public class InputField : MonoBehaviour
     {
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
         public class OnChangeEvent : UnityEvent<string> { }

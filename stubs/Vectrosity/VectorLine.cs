@@ -6,7 +6,7 @@ using Object = UnityEngine.Object;
 
 namespace Vectrosity
 {
-    public enum EndCap { Front, Back, Both, None }
+    public enum EndCap { Both }
 
     public class VectorPoints
     {

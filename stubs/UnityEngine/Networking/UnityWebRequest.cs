@@ -23,7 +23,6 @@ namespace UnityEngine.Networking
         }
 
         public bool isDone { get { return transfer != null && transfer.done; } }
-        public long responseCode { get { return isDone ? transfer.status : 0; } }
         public bool isNetworkError { get { return isDone && transfer.failure != null; } }
         public bool isHttpError { get { return isDone && transfer.status >= 400; } }
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Matrix4x4: the sixteen values, kept and handed back.
+// Stand-in for UnityEngine.Matrix4x4: a value kept and handed back (identity, and the entries a caller sets).
 namespace UnityEngine
 {
     public partial struct Matrix4x4

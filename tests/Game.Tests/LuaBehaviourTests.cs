@@ -34,7 +34,7 @@ namespace Game.Tests
         [Fact]
         public void ViewHooksCallTheTableNamedAfterTheGameObject()
         {
-            using (var env = new TestEnv())
+            using (var env = TestEnv.NewEnv(false))
             {
                 LuaState lua = Start(env, @"
 LoginView = {}

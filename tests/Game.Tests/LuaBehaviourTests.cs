@@ -34,7 +34,7 @@ namespace Game.Tests
         [Fact]
         public void ViewHooksCallTheTableNamedAfterTheGameObject()
         {
-            using (var env = TestEnv.NewEnv(false))
+            using (var env = new TestEnv())
             {
                 LuaState lua = Start(env, @"
 LoginView = {}

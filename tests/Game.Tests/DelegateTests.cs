@@ -134,7 +134,7 @@ namespace Game.Tests
                 LuaState lua = Start(env, "function done(www, param) got = www param0 = param end");
                 object[] param = { "p" };
                 WWWRequest.Instance.Request(server.Url + "hello", Make<WWWRequest.WWWRequestDel>(lua, "done"), param);
-                Assert.True(Engine.RunUntil(() => lua["got"] != null));
+                Assert.True(TestEnv.RunRealTime(() => lua["got"] != null));
                 Assert.Equal("hi", ((WWW)lua["got"]).text);
                 Assert.Same(param, lua["param0"]);
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using CManager;
 using LuaInterface;
 using UnityEngine;
@@ -70,6 +71,17 @@ namespace Game.Tests
             LuaBinder.Bind(lua);
             lua.DoString(chunk);
             return lua;
+        }
+
+        /// <summary>Frames at the engine's pace in real time, so request timeouts count real seconds.</summary>
+        public static bool RunRealTime(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+            {
+                Engine.Frame();
+                Thread.Sleep(33);
+            }
+            return condition();
         }
 
         public void Dispose()

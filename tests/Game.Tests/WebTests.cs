@@ -262,16 +262,6 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>Frames at the engine's pace in real time, so request timeouts count real seconds.</summary>
-        static bool RunRealTime(Func<bool> condition)
-        {
-            for (int i = 0; i < 300 && !condition(); i++)
-            {
-                Engine.Frame();
-                Thread.Sleep(33);
-            }
-            return condition();
-        }
 
         [Fact]
         public void LuaRequestsPostFormsAndAreRemovable()
@@ -318,7 +308,7 @@ namespace Game.Tests
                     h:Request('echo', 'a=1&b=x%20y', function(t) got2 = t end, true)
                     h:Request('missing', 'q=1', function(t) got3 = (t == nil) end, false, true)
                     ok, err = pcall(HttpHandle.RequestCall, 'echo')".Replace("...", "'" + server.Url + "'"));
-                Assert.True(RunRealTime(() => lua["got1"] != null && lua["got2"] != null && lua["got3"] != null));
+                Assert.True(TestEnv.RunRealTime(() => lua["got1"] != null && lua["got2"] != null && lua["got3"] != null));
                 Assert.Equal("pong", lua["got1"]);
                 Assert.Equal("pong", lua["got2"]);
                 Assert.Equal(true, lua["got3"]);

@@ -12,13 +12,7 @@ namespace Game.Tests
     public class DelegateTests
     {
         /// <summary>Starts the program with the given Lua (Main is added) and gives its Lua state.</summary>
-        static LuaState Start(TestEnv env, string lua)
-        {
-            env.Write("LuaFramework/Lua/Main.lua", lua + "\nfunction Main() end");
-            new GameObject("GameManager").AddComponent<GameManager>();
-            Engine.Frames(2);
-            return LuaManager.Instance.GetLuaState();
-        }
+        static LuaState Start(TestEnv env, string lua) { return env.Start(lua + "\nfunction Main() end"); }
 
         /// <summary>Makes a delegate from a global Lua function as the bridge does for a Lua argument.</summary>
         static T Make<T>(LuaState lua, string name, LuaTable self = null)

@@ -12,13 +12,7 @@ namespace Game.Tests
     public class LuaStartTests
     {
         /// <summary>Writes Main.lua into the data folder and starts the program as the host does.</summary>
-        static LuaState Start(TestEnv env, string main)
-        {
-            env.Write("LuaFramework/Lua/Main.lua", main);
-            new GameObject("GameManager").AddComponent<GameManager>();
-            Engine.Frames(2);
-            return LuaManager.Instance.GetLuaState();
-        }
+        static LuaState Start(TestEnv env, string main) { return env.Start(main); }
 
         [Fact]
         public void StartRunsMainOnceAndReportsErrors()

@@ -48,7 +48,10 @@ namespace CManager
                 {
                     view = go.AddComponent(info.uiBaseTp);
                 }
-                ((UIBase)view).InitView(param);
+                if (view is UIBase)
+                {
+                    ((UIBase)view).InitView(param);
+                }
             }
             else
             {

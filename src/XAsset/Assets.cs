@@ -63,6 +63,15 @@ namespace XAsset
         }
 
         /// <summary>
+        /// Drops the entries of a force-unloaded bundle's assets, so their reference counts start anew.
+        /// </summary>
+        internal static void Forget(string bundleName)
+        {
+            foreach (string path in new List<string>(assets.Keys))
+                if (assets[path] is BundleAsset && GetBundleName(path) == bundleName) assets.Remove(path);
+        }
+
+        /// <summary>
         /// "Prefab/UI/Login.prefab" is in the bundle "prefab/ui" + AppConst.ExtName.
         /// </summary>
         public static string GetBundleName(string assetPath)

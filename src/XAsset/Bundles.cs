@@ -80,12 +80,14 @@ namespace XAsset
         }
 
         /// <summary>
-        /// Unloads the bundle and its loaded assets whatever its reference count.
+        /// Unloads the bundle and its loaded assets whatever its reference count; the next load of
+        /// one of those assets loads it from the bundle again.
         /// </summary>
         public static void ForceUnload(string bundleName)
         {
             Bundle bundle = bundles.Find(b => b.name == bundleName);
             if (bundle != null) Unload(bundle);
+            Assets.Forget(bundleName);
         }
 
         internal static void Unload(Bundle bundle)

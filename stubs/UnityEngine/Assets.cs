@@ -59,7 +59,7 @@ namespace UnityEngine
             for (int pos = 12; pos + 8 <= data.Length; pos += 8 + BitConverter.ToInt32(data, pos + 4))
             {
                 string id = Encoding.ASCII.GetString(data, pos, 4);
-                if (id == "fmt ") byteRate = BitConverter.ToInt32(data, pos + 12);
+                if (id == "fmt ") byteRate = BitConverter.ToInt32(data, pos + 16);
                 if (id == "data" && byteRate > 0) { length = (float)BitConverter.ToInt32(data, pos + 4) / byteRate; break; }
             }
         }

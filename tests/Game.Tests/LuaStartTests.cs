@@ -36,6 +36,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HostRunsMainAndPacesFramesInRealTime()
+        {
+            using (var env = new TestEnv())
+            {
+                env.Write("LuaFramework/Lua/Main.lua", "function Main() started = true end");
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                Assert.Equal(0, Program.Main(new[] { env.DataPath, "15" }));
+                Assert.InRange(clock.Elapsed.TotalSeconds, 15 * Engine.FrameTime - 0.02, 15 * Engine.FrameTime + 1);
+                Assert.NotNull(LuaManager.Instance.GetLuaState()["started"]);
+            }
+        }
+
+        [Fact]
         public void GlobalSettingsReadAndWriteFromLua()
         {
             using (var env = new TestEnv())

@@ -95,6 +95,10 @@ namespace Game.Tests
                 ResourcesManager.Load("Text/a.txt");
                 ResourcesManager.ForceUnloadBundle("text.unity3d");
                 Assert.True(a == null);
+                TextAsset again = (TextAsset)ResourcesManager.Load("Text/a.txt");
+                Assert.True(again != null && again.text == "new");
+                ResourcesManager.UnloadAsset("Text/a.txt");
+                Assert.True(again == null);
             }
         }
         [Fact]
@@ -242,6 +246,12 @@ namespace Game.Tests
                 Assert.True(Engine.RunUntil(() => ui.IsOpenUI(UIDefine.ForceUpdateView), 10));
                 Assert.Same(view, ui.UiCanvas.GetComponentInChildren<ForceUpdateView>());
                 Assert.Equal("Again", view.message);
+
+                env.Write("Resources/Prefab/Debug/UberAppConsole.prefab", "");
+                ui.OpenUI(UIDefine.DebugConsole);
+                Assert.True(Engine.RunUntil(() => ui.IsOpenUI(UIDefine.DebugConsole), 10));
+                Assert.True(ui.UiCanvas.GetComponentInChildren<UberLoggerAppWindow>().gameObject.activeInHierarchy);
+                Assert.Empty(env.Errors);
             }
         }
 

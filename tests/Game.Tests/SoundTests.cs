@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using CManager;
 using LuaInterface;
 using UnityEngine;
@@ -22,6 +23,19 @@ namespace Game.Tests
             string path = Path.Combine(env.DataPath, "Resources/Sounds/" + name + ".mp3");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, data);
+        }
+
+        /// <summary>Writes Resources/Sounds/name.wav of 16-bit mono 8 kHz silence (16000 bytes a second).</summary>
+        static void WriteWav(TestEnv env, string name, int dataBytes)
+        {
+            MemoryStream data = new MemoryStream();
+            using (BinaryWriter w = new BinaryWriter(data))
+            {
+                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + dataBytes); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(dataBytes); w.Write(new byte[dataBytes]);
+            }
+            File.WriteAllBytes(Path.Combine(env.DataPath, "Resources/Sounds/" + name + ".wav"), data.ToArray());
         }
 
         /// <summary>Lua's OnSound keeps what LoadAudio hands back.</summary>
@@ -88,6 +102,10 @@ namespace Game.Tests
                 sm.LoadAudio("missing", false, false, null);
                 Engine.Frames(3);
                 Assert.Contains(env.Errors, e => e.Contains("LoadAudioCallBack"));
+
+                WriteWav(env, "beep", 8000);
+                Load(lua, "beep", false);
+                Assert.Equal(0.5f, sm.Play("beep", true, false), 3);
             }
         }
 

@@ -119,13 +119,9 @@ public class ThreadManager : Singleton<ThreadManager>
     {
         if (action == null)
             return;
-        // Only the first action starts a task. While childThreadTask stays set, later calls are
-        // ignored.
-        if (childThreadTask == null)
-        {
-            childThreadTask = new ThreadRuner().Task(action);
-            childThreadTask.Start();
-        }
+        // Every action starts its own task; childThreadTask holds the latest one.
+        childThreadTask = new ThreadRuner().Task(action);
+        childThreadTask.Start();
     }
 
 

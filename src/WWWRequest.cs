@@ -80,6 +80,10 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
             // Walks backwards so RemoveAt(i) does not skip the next entry; the counts above are
             // taken once per frame, so new starts below add to them.
             for (int i = allRequestList.Count - 1; i >= 0; i--) {
+                // A callback may remove entries, so the index can pass the end and a finished entry is
+                // removed as itself, not by its index.
+                if (i >= allRequestList.Count) continue;
+                WWWRequestInfo request = allRequestList[i];
                 if (string.IsNullOrEmpty (allRequestList[i].path)) {
                     allRequestList.RemoveAt (i);
                     continue;
@@ -109,7 +113,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                             }
                             // Removal happens after the callback even if it throws, so a failing
                             // callback cannot make the entry fire again.
-                            allRequestList.RemoveAt (i);
+                            allRequestList.Remove (request);
                         }
                         //Remote request timeout.
                         else if (allRequestList[i].timeOut > 0 && (allRequestList[i].timeOut < (Time.time - allRequestList[i].startTime))) {
@@ -127,7 +131,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                             } catch (Exception err) {
                                 Debug.LogError (err);
                             }
-                            allRequestList.RemoveAt (i);
+                            allRequestList.Remove (request);
                         }
                     }
 
@@ -186,7 +190,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                         } catch (Exception err) {
                             Debug.LogError (err);
                         }
-                        allRequestList.RemoveAt (i);
+                        allRequestList.Remove (request);
                     }
                     //http远程请求超时
                     else if (allRequestList[i].timeOut > 0 && (allRequestList[i].timeOut < (Time.time - allRequestList[i].startTime))) {
@@ -207,7 +211,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                         } catch (Exception err) {
                             Debug.LogError (err);
                         }
-                        allRequestList.RemoveAt (i);
+                        allRequestList.Remove (request);
                     }
                 }
             }
@@ -221,8 +225,9 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
     private void ReSetWWWRequest () {
         allRequestList.Clear ();
         // Stops the coroutine by name, so it must be started by the same name string, as Request
-        // does.
+        // does; the next request starts it again.
         StopCoroutine ("WWWRequestIE");
+        isActivity = false;
     }
     /// <summary>
     /// 初始化WWW请求

@@ -29,9 +29,11 @@ namespace CManager {
             // Apply uploads the read pixels so the texture shows them when rendered.
             screenShot.Apply();
 
-            // With no callback, the captured texture is simply dropped.
+            // With no callback, the captured texture is destroyed.
             if(req.del != null)
                 req.del(screenShot);
+            else
+                Object.Destroy(screenShot);
         }
 
         public class CaptureRequest : CoroutineRequest<CaptureRequest> {

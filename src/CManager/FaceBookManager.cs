@@ -159,14 +159,16 @@ namespace CManager
                         {
                             allLoadFuncation[id][i].f.Call(1, "texture is null.", allLoadFuncation[id][i].o, allLoadFuncation[id][i].ts);
                         }
+                        // The next request for this id starts a new download.
+                        allLoadFuncation.Remove(id);
                     }
                     return;
                 }
 
                 // 120x120 is only the starting size. LoadImage resizes the texture to the decoded
-                // image.
+                // image; data it cannot decode gives no texture.
                 Texture2D texture = new Texture2D(120, 120);
-                texture.LoadImage(www.downloadHandler.data);
+                if (!texture.LoadImage(www.downloadHandler.data)) texture = null;
 
                 if (texture == null)
                 {
@@ -177,6 +179,8 @@ namespace CManager
                         {
                             allLoadFuncation[id][i].f.Call(1, "texture is null.", allLoadFuncation[id][i].o, allLoadFuncation[id][i].ts);
                         }
+                        // The next request for this id starts a new download.
+                        allLoadFuncation.Remove(id);
                     }
                     return;
                 }

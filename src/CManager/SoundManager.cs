@@ -84,17 +84,20 @@ namespace CManager
         }
         /// <summary>
         /// The load is asynchronous, so the entry may have been recovered or reused before the clip
-        /// arrives; an entry no longer active is recovered again and the clip is not applied.
+        /// arrives; the clip is then not applied, and an entry no longer active is recovered again.
         /// </summary>
         void LoadAudioCallBack(AudioClip clip, object[] param)
         {
-            // On a failed load the entry stays marked active and is not returned to the pool.
+            // A failed load returns its entry to the pool, unless another load has taken it since.
             if (clip == null || param[0] == null)
             {
                 Singleton<OutLog>.Instance.LogError("LoadAudioCallBack is null.");
+                if (param[0] != null && (param[0] as AudioInfo).path == (string)param[1]) (param[0] as AudioInfo).Recover();
                 return;
             }
             AudioInfo info = param[0] as AudioInfo;
+            // An entry that another load has taken since is left to that load.
+            if (info.path != (string)param[1]) return;
             if (!info.isActivity) {
                 info.Recover();
                 return;
@@ -166,6 +169,8 @@ namespace CManager
                 }
                 audioSource.clip = null;
                 isActivity = false;
+                // A recovered entry no longer answers to its sound's path.
+                path = string.Empty;
             }
         }
         /// <summary>
@@ -206,7 +211,7 @@ namespace CManager
             }
             info.luaCallBack = callBack;
             info.center = Vector3.zero;
-            Singleton<SourceManager>.Instance.LoadSource<AudioClip>("Sounds/" + path, Common.CommonEnum.GAME_LOAD_TYPE.AUDIOCLIP,LoadAudioCallBack,false, info);
+            Singleton<SourceManager>.Instance.LoadSource<AudioClip>("Sounds/" + path, Common.CommonEnum.GAME_LOAD_TYPE.AUDIOCLIP,LoadAudioCallBack,false, info, path);
         }
 
         /// <summary>

@@ -359,6 +359,8 @@ namespace CManager
                     obj = ResourcesManager.Load(SourceManager.GetPathByType(path, Common.CommonEnum.GAME_LOAD_TYPE.UI)) as GameObject;
                 }
                 retObj = UnityEngine.Object.Instantiate(obj);
+                // Keeps the prefab's name, so UnloadUIByName finds the window by it.
+                retObj.name = obj.name;
                 RectTransform rectTransform = retObj.Must<RectTransform>();
                 rectTransform.localPosition = Vector3.zero;
                 rectTransform.localScale = Vector3.one;

@@ -300,9 +300,9 @@ namespace CManager
                             }
                             else
                             {
-                                // Exceptions from this conversion or from the callback happen in
-                                // the async completion, outside this try.
-                                callBack((T)Convert.ChangeType(obj, typeof(T)), param);
+                                // Exceptions from the callback happen in the async completion,
+                                // outside this try.
+                                callBack((T)(object)obj, param);
                             }
                         }
                     });
@@ -341,7 +341,7 @@ namespace CManager
                             // callback the window is still created and cached, with isActive
                             // false.
                             GameObject ins = CTools.Singleton<SourceCacheManager>.Instance.PushUICatch(id, obj as GameObject, true);
-                            callBack((T)Convert.ChangeType(ins, typeof(T)), param);
+                            callBack((T)(object)ins, param);
                         }
                         else
                         {

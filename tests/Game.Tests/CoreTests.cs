@@ -96,6 +96,9 @@ namespace Game.Tests
                 Assert.Equal(-1, ranOn);
                 Engine.Frame();
                 Assert.Equal(Thread.CurrentThread.ManagedThreadId, ranOn);
+                bool second = false;
+                tm.ChildThread(() => Volatile.Write(ref second, true));
+                Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref second), 5000));
 
                 int calls = 0;
                 tm.DealyCall(0.5f, () => calls++);

@@ -63,6 +63,12 @@ namespace Game.Tests
                 Assert.True(got != null);
                 ResourcesManager.UnloadAsset("Text/a.txt");
                 Assert.True(got == null);
+
+                // SourceManager hands an asset to a callback of any base type of it.
+                Object source = null;
+                SourceManager.Instance.LoadSource<Object>("Text/b.txt", CommonEnum.GAME_LOAD_TYPE.OBJECT, (o, arr) => source = o, false);
+                Assert.True(Engine.RunUntil(() => source != null, 10));
+                Assert.Equal("B", ((TextAsset)source).text);
             }
         }
 
@@ -140,7 +146,7 @@ namespace Game.Tests
                 WriteBundle(Application.streamingAssetsPath, "prefab/ui.unity3d", "Win.prefab", "");
                 UIDefine.AddValueToUIPathPool(9001, "Win", "Win", UIDefine.UIDepth.UIPop, false);
                 GameObject win = Open(9001);
-                Assert.Equal("Win(Clone)", win.name);
+                Assert.Equal("Win", win.name);
                 GameObject held = win;
                 SourceManager.Instance.RecoverSource(9001, CommonEnum.GAME_LOAD_TYPE.UI, ref held);
                 Assert.Null(held);
@@ -149,7 +155,7 @@ namespace Game.Tests
                 Assert.Same(win, Open(9001));
 
                 SourceCacheManager cache = SourceCacheManager.Instance;
-                foreach (Action unload in new Action[] { () => cache.UnloadUIById(9001), () => cache.UnloadUIByName("Win(Clone)"), () => cache.UnloadUIByPath("Prefab/UI/Win") })
+                foreach (Action unload in new Action[] { () => cache.UnloadUIById(9001), () => cache.UnloadUIByName("Win"), () => cache.UnloadUIByPath("Prefab/UI/Win") })
                 {
                     GameObject w = Open(9001);
                     Object prefab = ResourcesManager.Load("Prefab/UI/Win.prefab");

@@ -160,7 +160,7 @@ namespace Game.Tests
         {
             using (TestEnv env = new TestEnv())
             using (LoopbackServer server = new LoopbackServer())
-            using (LuaState lua = TestEnv.Lua(Record + " onA = record('a') onB = record('b') onC = record('c') onD = record('d')"))
+            using (LuaState lua = TestEnv.Lua(Record + " onA = record('a') onB = record('b') onC = record('c') onD = record('d') onE = record('e')"))
             {
                 server.Answers["/pic"] = System.Text.Encoding.Latin1.GetString(Png);
                 UnityWebRequest ok = Get(server, "pic"), missing = Get(server, "nothing");
@@ -178,6 +178,10 @@ namespace Game.Tests
                 fb.GetFacebookImage("8", lua.GetFunction("onD"), "panelD", null);
                 fb.LoadImageCallBack(missing, new object[] { lua.GetFunction("onD"), "8", "panelD", null });
                 Assert.Equal(new object[] { 1L, "texture is null.", "panelD" }, new[] { Arg(lua, "d", 1), Arg(lua, "d", 2), Arg(lua, "d", 3) });
+                // A failed download leaves no waiters behind: the next request for the id is a new one.
+                fb.GetFacebookImage("8", lua.GetFunction("onE"), "panelE", null);
+                fb.LoadImageCallBack(ok, new object[] { lua.GetFunction("onE"), "8", "panelE", null });
+                Assert.Equal(new object[] { 1L, 1L, 0L }, new[] { lua["calls.d"], lua["calls.e"], Arg(lua, "e", 1) });
 
                 fb.GetFacebookImage(null, lua.GetFunction("onD"), "panelD", null);
                 Assert.Contains("ArgumentNullException", env.Errors[env.Errors.Count - 1]);

@@ -288,6 +288,23 @@ namespace Game.Tests
                 Assert.True(Engine.RunUntil(() => kept));
                 Engine.Frames(10);
                 Assert.Equal(1, Convert.ToInt32(lua["calls"]));
+
+                // A callback that removes the Lua requests queued before its own leaves the queue working.
+                server.DelayMs = 2000;
+                string file = env.Write("local.txt", "here");
+                bool removed = false;
+                WWWRequest.Instance.Request(server.Url + "post", done);
+                WWWRequest.Instance.Request("file://" + file, (www, param) => { WWWRequest.Instance.RemoveAllLuaRequest(); removed = true; });
+                Assert.True(Engine.RunUntil(() => removed));
+                kept = false;
+                WWWRequest.Instance.Request("file://" + file, (www, param) => kept = true);
+                Assert.True(Engine.RunUntil(() => kept));
+                // So does a reset of the whole queue.
+                WWWRequest.Instance.InitWWWRequest();
+                kept = false;
+                WWWRequest.Instance.Request("file://" + file, (www, param) => kept = true);
+                Assert.True(Engine.RunUntil(() => kept));
+                Assert.Equal(1, Convert.ToInt32(lua["calls"]));
             }
         }
 

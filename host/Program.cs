@@ -20,7 +20,7 @@ public static class Program
         int frames = args.Length > 1 ? int.Parse(args[1]) : int.MaxValue;
         new GameObject("GameManager").AddComponent<GameManager>();
         Stopwatch clock = Stopwatch.StartNew();
-        for (int i = 0; i < frames && !Engine.QuitRequested; i++)
+        for (int i = 0; i < frames; i++)
         {
             Engine.Frame();
             long wait = (long)((i + 1) * 1000.0 * Engine.FrameTime) - clock.ElapsedMilliseconds;

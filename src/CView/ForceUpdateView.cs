@@ -1,5 +1,3 @@
-using UnityEngine;
-
 namespace CView
 {
     /// <summary>
@@ -21,12 +19,6 @@ namespace CView
         {
             message = null;
             storeUrl = null;
-        }
-
-        // The update button.
-        public void OnClickUpdate()
-        {
-            Application.OpenURL(storeUrl);
         }
     }
 }

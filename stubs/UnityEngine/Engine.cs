@@ -18,7 +18,6 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<float, Action>> delayed = new List<KeyValuePair<float, Action>>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
-        public static bool QuitRequested { get; internal set; }
 
         /// <summary>Runs one engine frame.</summary>
         public static void Frame()
@@ -65,7 +64,6 @@ namespace UnityEngine
             coroutines.Clear();
             delayed.Clear();
             lock (Object.destroyQueue) Object.destroyQueue.Clear();
-            QuitRequested = false;
         }
 
         internal static IEnumerable<GameObject> AllSceneObjects()
@@ -330,6 +328,5 @@ namespace UnityEngine
         /// <summary>The last URL handed to the system browser (nothing is opened here).</summary>
         public static string lastOpenedURL { get; private set; }
         public static void OpenURL(string url) { lastOpenedURL = url; Debug.Log("OpenURL " + url); }
-        public static void Quit() { Engine.QuitRequested = true; }
     }
 }

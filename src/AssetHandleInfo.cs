@@ -45,6 +45,7 @@ public sealed class AssetConfigHandle
             AppVersion = JsonUtility.FromJson<AssetGameVersions>(www.text);
             if (call != null) call();
         }
+        www.Dispose();
     }
 
     /// <summary>
@@ -78,11 +79,13 @@ public sealed class AssetConfigHandle
         if (request.isDone && !request.isNetworkError && !request.isHttpError)
         {
             RemoteVersion = JsonUtility.FromJson<AssetGameVersions>(request.downloadHandler.text);
+            request.Dispose();
             if (call != null) call();
             yield break;
         }
         // request.error may be null, so an empty string is sent in its place.
         ReportManager.Report("ReadRemoteVersionFail", string.IsNullOrEmpty(request.error) ? string.Empty : request.error);
+        request.Dispose();
     }
 
     public static IEnumerator ReadAppFileList(Action call=null)
@@ -100,6 +103,7 @@ public sealed class AssetConfigHandle
            AppFileRoot = JsonUtility.FromJson<AssetFileRoot>(www.text);
             if (call != null) call();
         }
+        www.Dispose();
     }
 
     public static void ReadLocalFileList()
@@ -135,11 +139,13 @@ public sealed class AssetConfigHandle
         if (request.isDone && !request.isNetworkError && !request.isHttpError)
         {
             RemoteFileRoot = JsonUtility.FromJson<AssetFileRoot>(request.downloadHandler.text);
+            request.Dispose();
             if (call != null) call();
             yield break;
         }
         UnityEngine.Debug.LogError(request.error);
         ReportManager.Report("ReadRemoteFileListFail", string.IsNullOrEmpty(request.error) ? string.Empty : request.error);
+        request.Dispose();
     }
     #endregion
 

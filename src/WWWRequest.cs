@@ -132,6 +132,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                                 Debug.LogError (err);
                             }
                             allRequestList.Remove (request);
+                            request.unityWebRequest.Dispose ();
                         }
                     }
 
@@ -212,6 +213,7 @@ public class WWWRequest : CTools.Singleton<WWWRequest> {
                             Debug.LogError (err);
                         }
                         allRequestList.Remove (request);
+                        request.www.Dispose ();
                     }
                 }
             }

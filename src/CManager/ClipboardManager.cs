@@ -8,6 +8,8 @@ namespace CManager {
             // The current Android activity must define copyTextToClipboard taking one string
             // argument.
             jo.Call("copyTextToClipboard", new object[] { input });
+            jo.Dispose();
+            jclass.Dispose();
             return true;
         }
     }

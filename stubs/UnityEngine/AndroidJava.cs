@@ -1,9 +1,10 @@
 // Stand-in for UnityEngine.AndroidJavaClass and AndroidJavaObject: no Java VM here; an object records the calls made on it and does nothing else, a class keeps its static fields.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         public readonly string className;
         /// <summary>The calls made on this object: method name and arguments.</summary>
@@ -18,6 +19,9 @@ namespace UnityEngine
         {
             calls.Add(new KeyValuePair<string, object[]>(methodName, args));
         }
+
+        /// <summary>No Java reference is held here, so there is nothing to release.</summary>
+        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -1,7 +1,7 @@
 // Stand-in for Unity's UnityWebRequest and DownloadHandler (UnityEngine.Networking): a real HTTP GET or file:// read off the main thread.
 namespace UnityEngine.Networking
 {
-    public partial class UnityWebRequest
+    public partial class UnityWebRequest : System.IDisposable
     {
         WebTransfer transfer;
         public string url { get; private set; }
@@ -34,6 +34,9 @@ namespace UnityEngine.Networking
                 return isHttpError ? "HTTP/1.1 " + transfer.status + " " + transfer.reason : null;
             }
         }
+
+        /// <summary>Stops the transfer if it is still running.</summary>
+        public void Dispose() { if (transfer != null) transfer.Cancel(); }
 
         internal byte[] Received() { return isDone ? transfer.bytes : null; }
         internal string ReceivedText() { return isDone ? transfer.Text() : null; }

@@ -370,9 +370,11 @@ public sealed class AssetConfigHandle
         if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             RunModeConfig = JsonUtility.FromJson<RunModeConfig>(www.text);
+            www.Dispose();
             if (call != null) call();
             yield break;
         }
+        www.Dispose();
 
         // Fallback when neither file could be read. Fields not set here keep their default values.
         RunModeConfig = new RunModeConfig();

@@ -11,15 +11,12 @@ namespace Game.Tests
 {
     public class LuaStartTests
     {
-        /// <summary>Writes Main.lua into the data folder and starts the program as the host does.</summary>
-        static LuaState Start(TestEnv env, string main) { return env.Start(main); }
-
         [Fact]
         public void StartRunsMainOnceAndReportsErrors()
         {
             using (var env = new TestEnv())
             {
-                LuaState lua = Start(env, "calls = 0 function Main() calls = calls + 1 gm = GameManager.Instance gm:InitGameManager() end");
+                LuaState lua = env.Start("calls = 0 function Main() calls = calls + 1 gm = GameManager.Instance gm:InitGameManager() end");
                 GameManager.Instance.InitGameManager();
                 Engine.Frames(3);
                 Assert.Equal(1L, lua["calls"]);
@@ -29,7 +26,7 @@ namespace Game.Tests
                 var errors = new List<string>();
                 Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception || type == LogType.Error) errors.Add(text); };
                 Application.logMessageReceived += log;
-                try { Start(env, "function Main() error('broken start') end"); }
+                try { env.Start("function Main() error('broken start') end"); }
                 finally { Application.logMessageReceived -= log; }
                 Assert.Contains(errors, e => e.Contains("broken start"));
             }
@@ -56,7 +53,7 @@ namespace Game.Tests
                 try
                 {
                     Global.playerid = "from C#";
-                    LuaState lua = Start(env, @"function Main()
+                    LuaState lua = env.Start(@"function Main()
                         seen = Global.playerid
                         Global.ASSET_BASE_PATH = 'base' Global.version = '1.2.3' Global.channel = 'ch' Global.playerid = 'p1' Global.package = 'pkg'
                         Global.LuaBundleMode = true Global.UNITY_IPHONE = true Global.UNITY_ANDROID = true Global.IS_EDITOR = true
@@ -84,9 +81,9 @@ namespace Game.Tests
         {
             using (var env = new TestEnv())
             {
-                Start(env, "function Main() Data.PlayerPrefsData.SaveData('best', '42') end");
+                env.Start("function Main() Data.PlayerPrefsData.SaveData('best', '42') end");
                 Engine.Reset();
-                LuaState lua = Start(env, @"function Main()
+                LuaState lua = env.Start(@"function Main()
                     best = Data.PlayerPrefsData.GetData('best')
                     colonOk, colonErr = pcall(function() Data.PlayerPrefsData:SaveData('k', 'v') end)
                 end");
@@ -104,7 +101,7 @@ namespace Game.Tests
             {
                 try
                 {
-                    LuaState lua = Start(env, @"function Main()
+                    LuaState lua = env.Start(@"function Main()
                         local U = CManager.UIDefine
                         U.AddValueToUIPathPool(500, 'Shop', 'ShopView', U.UIDepth.UIPop, true)
                         first = U.UiPathPool
@@ -130,7 +127,7 @@ namespace Game.Tests
         {
             using (var env = new TestEnv())
             {
-                LuaState lua = Start(env, @"function Main()
+                LuaState lua = env.Start(@"function Main()
                     local D = Data.NetWorkJsonDataStruct
                     local info = D.checkConfigSubInfoDt.New() info.version = '1.0' info.version_code = 3
                     local cfg = D.CheckConfigSubDt.New() cfg.publisher_code = 'pc' cfg.curr_version_code = 4 cfg.curr_version = '1.1' cfg.all_version = { info }
@@ -163,7 +160,7 @@ namespace Game.Tests
         {
             using (var env = new TestEnv())
             {
-                LuaState lua = Start(env, @"function Main()
+                LuaState lua = env.Start(@"function Main()
                     values = { Vectrosity.Joins.Weld, Vectrosity.LineType.IntToEnum(1), SA.IOSNative.StoreKit.PurchaseState.Restored, CManager.UIDefine.UIDepth.UITips }
                     same = Vectrosity.Joins.Weld == Vectrosity.Joins.IntToEnum(1)
                 end");
@@ -182,7 +179,7 @@ namespace Game.Tests
                 try
                 {
                     // A name past DNS's 255 characters fails before any lookup leaves this machine.
-                    Start(env, "function Main() GameManager.Instance:IpAnalysis({ string.rep('a', 300) .. '.invalid', 'localhost' }) end");
+                    env.Start("function Main() GameManager.Instance:IpAnalysis({ string.rep('a', 300) .. '.invalid', 'localhost' }) end");
                     Assert.Equal("localhost", AppConst.currDomain);
                     Assert.Contains(System.Net.IPAddress.Parse(AppConst.currIp), System.Net.Dns.GetHostAddresses("localhost"));
                 }
@@ -195,7 +192,7 @@ namespace Game.Tests
         {
             using (var env = new TestEnv())
             {
-                LuaState lua = Start(env, @"function Main() end
+                LuaState lua = env.Start(@"function Main() end
                     function count() return pcall(Data.PlayerPrefsData.GetData) end
                     function kind() return pcall(Data.PlayerPrefsData.GetData, {}) end
                     function fails() error('from lua') end");
